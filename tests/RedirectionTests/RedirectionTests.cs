@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Threading;
+using ManageabilityStack;
+using Xunit;
+using IMRResult = ManageabilityStack.AmtRedirectorWrapper.IMRResult;
+
+namespace RedirectionTests
+{
+  public class RedirectionTests
+  {
+    private static AmtRedirectorWrapper NewWrapper()
+    {
+      return new AmtRedirectorWrapper("127.0.0.1", 16994, "admin", "P@ssw0rd", false, null);
+    }
+
+    [Fact]
+    public void NativeLibraryIsFound()
+    {
+      Assert.True(AmtRedirectorWrapper.CheckRedirectionWrapper());
+    }
+
+    [Fact]
+    public void IderSessionRunsUntilStopped()
+    {
+      string image = Path.GetTempFileName();
+      try
+      {
+        AmtRedirectorWrapper wrapper = NewWrapper();
+        Assert.Equal(IMRResult.IMR_RES_OK, wrapper.StartIderRedirect(image));
+        Assert.True(wrapper.RedirectActive);
+        Assert.Equal(IMRResult.IMR_RES_SESSION_ALREADY_OPEN, wrapper.StartIderRedirect(image));
+        Assert.Equal(IMRResult.IMR_RES_OK, wrapper.StopRedirect());
+        Assert.False(wrapper.RedirectActive);
+      }
+      finally { File.Delete(image); }
+    }
+
+    [Fact]
+    public void MissingImageIsRefused()
+    {
+      AmtRedirectorWrapper wrapper = NewWrapper();
+      string image = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".iso");
+      Assert.Equal(IMRResult.IMR_RES_INVALID_PARAMETER, wrapper.StartIderRedirect(image));
+      Assert.False(wrapper.RedirectActive);
+    }
+
+    [Fact]
+    public void SerialTerminalReceivesWhatTheSessionSends()
+    {
+      AmtRedirectorWrapper wrapper = NewWrapper();
+      SerialHighDriver terminal = new SerialHighDriver(wrapper);
+      StringBuilder text = new StringBuilder();
+      ManualResetEvent closed = new ManualResetEvent(false);
+      terminal.ProcessCharEvent += (sender, c) => { lock (text) text.Append((char)c); };
+      terminal.ProcessEscapeEvent += (sender, code, args) => { lock (text) text.Append("<" + code + ">"); };
+      wrapper.SerialData += (w, data, length) => { if (data == null) closed.Set(); };
+      try
+      {
+        Assert.Equal(IMRResult.IMR_RES_OK, terminal.Start());
+        terminal.Write("boot:");
+        terminal.WriteClearScreen();
+        for (int i = 0; i < 100 && text.ToString() != "boot:<ClearScreen>"; i++) Thread.Sleep(20);
+        Assert.Equal("boot:<ClearScreen>", text.ToString());
+        wrapper.StopSerialRedirect();
+        Assert.True(closed.WaitOne(2000));
+      }
+      finally { terminal.Dispose(); }
+    }
+  }
+}
