@@ -114,8 +114,9 @@ namespace ManageabilityStack
         IMRResult r = IMR_Init();
         if (r != IMRResult.IMR_RES_OK) return r;
       }
-      IMRResult result = IMR_AddClient(useTls ? 1 : 0, host, port, out clientId);
-      if (result == IMRResult.IMR_RES_OK) clientCount++;
+      uint id;
+      IMRResult result = IMR_AddClient(useTls ? 1 : 0, host, port, out id);
+      if (result == IMRResult.IMR_RES_OK) { clientId = id; clientCount++; }
       else if (clientCount == 0) IMR_Close();
       return result;
     }
