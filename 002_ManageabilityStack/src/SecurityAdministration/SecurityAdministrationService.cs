@@ -1,4 +1,4 @@
-namespace SecurityAdministration {
+namespace ManageabilityStack {
     using System;
     using System.Web.Services;
     using System.Web.Services.Protocols;
@@ -6,7 +6,6 @@ namespace SecurityAdministration {
     using System.ComponentModel;
 
     using System.Xml;
-    using ActiveMgmt;
 
 
     public partial class SecurityAdministrationService : SoapHttpClientProtocol {

@@ -1,4 +1,4 @@
-namespace WindowsFormsApplication2 {
+namespace ManageabilityStack {
 
     #region Using directives
 

@@ -1,4 +1,4 @@
-namespace Intel.Vpro.SecurityAdministration {
+namespace ManageabilityStack {
     using System;
     using System.Web.Services;
     using System.Diagnostics;
