@@ -142,6 +142,24 @@ namespace ManageabilityStack {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
     public enum PowerStateType {
+        
+        /// <remarks/>
+        PowerStateS0,
+        
+        /// <remarks/>
+        PowerStateS1,
+        
+        /// <remarks/>
+        PowerStateS2,
+        
+        /// <remarks/>
+        PowerStateS3,
+        
+        /// <remarks/>
+        PowerStateS4,
+        
+        /// <remarks/>
+        PowerStateS5,
     }
 
     /// <remarks/>
