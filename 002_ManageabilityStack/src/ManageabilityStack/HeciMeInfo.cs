@@ -363,6 +363,7 @@ namespace ManageabilityStack
             /// -1 is not a firmware value. It is used only to mark that no reply was received.
             /// </summary>
             None = -1,
+            MebxUninitialized = None,
             Pre = 0,
             In = 1,
             Post = 2
@@ -374,6 +375,7 @@ namespace ManageabilityStack
             /// -1 is used only when no reply was received.
             /// </summary>
             Unknown = -1,
+            NoStatus = Unknown,
             Exists = 0,
             InProgress = 1,
             NotExist = 2
