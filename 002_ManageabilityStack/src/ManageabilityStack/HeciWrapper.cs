@@ -26,7 +26,7 @@ namespace ManageabilityStack
         }
 
         private static readonly Guid AmtHostInterfaceClient = new Guid("{12F80028-B4B7-4B2D-ACA8-46E0FF65814C}");
-        private const uint IOCTL_MEI_CONNECT_CLIENT = 0xC0104801;
+        private static readonly UIntPtr IOCTL_MEI_CONNECT_CLIENT = (UIntPtr)0xC0104801u;
 
         /// <summary>
         /// Held across each request and its reply; callers take it around several requests.
@@ -132,7 +132,7 @@ namespace ManageabilityStack
 
         [DllImport("libc")] private static extern int open(string path, int flags);
         [DllImport("libc")] private static extern int close(int fd);
-        [DllImport("libc")] private static extern int ioctl(int fd, uint request, byte[] data);
+        [DllImport("libc")] private static extern int ioctl(int fd, UIntPtr request, byte[] data);
         [DllImport("libc")] private static extern int poll(int[] fds, uint count, int timeout);
         [DllImport("libc")] private static extern IntPtr read(int fd, byte[] buffer, IntPtr count);
         [DllImport("libc")] private static extern IntPtr write(int fd, byte[] buffer, IntPtr count);
