@@ -1,0 +1,16 @@
+using Intel.Manageability.WSManagement;
+
+namespace Intel.Manageability.Cim.Typed
+{
+    /// <summary>A certificate in the device store.</summary>
+    public class AMT_PublicKeyCertificate : CimBase
+    {
+        public AMT_PublicKeyCertificate(WsManClient client) : base(client, AMT, "InstanceID") { }
+
+        public string InstanceID { get { return Prop<string>("InstanceID"); } }
+
+        public CimReference Reference { get { return Ref(); } }
+
+        public void Get(CimReference reference) { Read(reference); }
+    }
+}
