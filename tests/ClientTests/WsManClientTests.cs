@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using Intel.Manageability;
+using Intel.Manageability.Cim;
+using Intel.Manageability.Cim.Typed;
+using Intel.Manageability.WSManagement;
+using Xunit;
+
+namespace ClientTests
+{
+    /// <summary>The device stand-in, hosted in this process on 127.0.0.2, for the tests of the WS-Management client.</summary>
+    public class DeviceFixture : IDisposable
+    {
+        public const string Address = "127.0.0.2";
+        public const int Port = 16996;
+        const string User = "admin";
+        public const string Password = "Client-Test-1";
+        readonly AmtDevice.DeviceServer server;
+
+        public DeviceFixture()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs/AmtDevice/device1.txt"))) dir = Path.GetDirectoryName(dir);
+            server = new AmtDevice.DeviceServer(Address, Port, User, Password, Path.Combine(dir, "stubs/AmtDevice/device1.txt"));
+            server.Start();
+        }
+
+        public WsManClient Client(string password = Password)
+        {
+            return new WsManClient(new ConnectionInfo(Address, Port, User, password, false, null, ConnectionInfo.AuthMethod.Digest, null, null));
+        }
+
+        public void Dispose()
+        {
+            server.Stop();
+        }
+    }
+
+    public class WsManClientTests : IClassFixture<DeviceFixture>
+    {
+        readonly DeviceFixture device;
+
+        public WsManClientTests(DeviceFixture device)
+        {
+            this.device = device;
+        }
+
+        [Fact]
+        public void GetReadsTheInstance()
+        {
+            AMT_GeneralSettings settings = new AMT_GeneralSettings(device.Client());
+            settings.Get();
+            Assert.False(string.IsNullOrEmpty(settings.HostName));
+            Assert.True(settings.NetworkInterfaceEnabledExist);
+        }
+
+        [Fact]
+        public void PutIsReadBack()
+        {
+            IPS_SecIOService secIo = new IPS_SecIOService(device.Client());
+            secIo.Get();
+            byte screen = (byte)(secIo.DefaultScreen == 0 ? 1 : 0);
+            secIo.DefaultScreen = screen;
+            secIo.Put();
+
+            IPS_SecIOService again = new IPS_SecIOService(device.Client());
+            again.Get();
+            Assert.Equal(screen, again.DefaultScreen);
+        }
+
+        [Fact]
+        public void EnumeratePullsPastOnePull()
+        {
+            WsManClient client = device.Client();
+            // More filters than one Pull asks for, created here so the count is known.
+            for (int i = 0; i < 25; i++)
+            {
+                AMT_PETFilterSetting filter = new AMT_PETFilterSetting(client);
+                filter.InstanceID = "ClientTest " + i;
+                filter.PolicyID = 200;
+                filter.Create();
+            }
+            List<AMT_PETFilterSetting> created = AMT_PETFilterSetting.Enumerate(client).Where(f => f.InstanceID.StartsWith("ClientTest ")).ToList();
+            Assert.Equal(25, created.Count);
+            Assert.All(created, f => Assert.Equal(200, f.PolicyID));
+
+            foreach (AMT_PETFilterSetting filter in created) client.Delete(filter.Reference);
+            Assert.DoesNotContain(AMT_PETFilterSetting.Enumerate(client), f => f.InstanceID.StartsWith("ClientTest "));
+        }
+
+        [Fact]
+        public void MethodGivesItsOutParameters()
+        {
+            AMT_MessageLog log = new AMT_MessageLog(device.Client());
+            log.Get();
+            string position;
+            Assert.Equal(0u, log.PositionToFirstRecord(out position));
+            List<string> records = new List<string>();
+            bool end = false;
+            while (!end)
+            {
+                string[] page;
+                Assert.Equal(0u, log.GetRecords(position, 2, out position, out end, out page));
+                records.AddRange(page);
+            }
+            Assert.Equal(log.CurrentNumberOfRecords, (ulong)records.Count);
+            Assert.All(records, r => Assert.Equal(21, Convert.FromBase64String(r).Length));
+        }
+
+        [Fact]
+        public void FaultIsRaisedAsWSManException()
+        {
+            CimReference missing = new CimReference();
+            missing.referenceParameters.ResourceURI = "http://intel.com/wbem/wscim/1/amt-schema/1/AMT_PublicKeyCertificate";
+            missing.referenceParameters.keys.Add(new Key("InstanceID", "no such certificate"));
+
+            WSManException e = Assert.Throws<WSManException>(() => new AMT_PublicKeyCertificate(device.Client()).Get(missing));
+            Assert.EndsWith("Sender", e.WSManFault.Code.Value);
+            Assert.EndsWith("InvalidSelectors", e.WSManFault.Code.Subcode.Value);
+            Assert.False(string.IsNullOrEmpty(e.WSManFault.Reason.Text));
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefused()
+        {
+            WebException e = Assert.Throws<WebException>(() => new AMT_GeneralSettings(device.Client("wrong")).Get());
+            Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)e.Response).StatusCode);
+        }
+    }
+}
