@@ -18,13 +18,15 @@ namespace ClientTests
         public const int Port = 16996;
         const string User = "admin";
         public const string Password = "Client-Test-1";
+        public readonly string DataFile;
         readonly AmtDevice.DeviceServer server;
 
         public DeviceFixture()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "stubs/AmtDevice/device1.txt"))) dir = Path.GetDirectoryName(dir);
-            server = new AmtDevice.DeviceServer(Address, Port, User, Password, Path.Combine(dir, "stubs/AmtDevice/device1.txt"));
+            DataFile = Path.Combine(dir, "stubs/AmtDevice/device1.txt");
+            server = new AmtDevice.DeviceServer(Address, Port, User, Password, DataFile);
             server.Start();
         }
 
@@ -53,7 +55,7 @@ namespace ClientTests
         {
             AMT_GeneralSettings settings = new AMT_GeneralSettings(device.Client());
             settings.Get();
-            Assert.False(string.IsNullOrEmpty(settings.HostName));
+            Assert.Equal("HostName=" + settings.HostName, File.ReadLines(device.DataFile).First(l => l.StartsWith("HostName=")));
             Assert.True(settings.NetworkInterfaceEnabledExist);
         }
 

@@ -17,6 +17,7 @@ namespace Intel.Manageability.Cim
         internal const string AMT = "http://intel.com/wbem/wscim/1/amt-schema/1/";
         internal const string CIM = "http://schemas.dmtf.org/wbem/wscim/1/cim-schema/2/";
         internal const string IPS = "http://intel.com/wbem/wscim/1/ips-schema/1/";
+        private const string XSI = "http://www.w3.org/2001/XMLSchema-instance";
 
         private WsManClient client;
         private string resourceUri;
@@ -112,11 +113,17 @@ namespace Intel.Manageability.Cim
             return OutOctets(this.instance, name);
         }
 
-        /// <summary>Sets a property in place (so the order of the body is kept); null removes it.</summary>
+        /// <summary>Sets a property in place (so the order of the body is kept); null is sent as xsi:nil, so it overwrites.</summary>
         protected void Set(string name, object value)
         {
-            List<XmlElement> old = Find(this.instance, name);
-            foreach (XmlElement e in Build(this.instance, name, value))
+            List<XmlElement> old = Find(this.instance, name, true);
+            List<XmlElement> set = Build(this.instance, name, value);
+            if (value == null)
+            {
+                set.Add(this.instance.OwnerDocument.CreateElement(this.instance.Prefix, name, this.instance.NamespaceURI));
+                set[0].Attributes.Append(this.instance.OwnerDocument.CreateAttribute("xsi", "nil", XSI)).Value = "true";
+            }
+            foreach (XmlElement e in set)
             {
                 if (old.Count > 0) this.instance.InsertBefore(e, old[0]); else this.instance.AppendChild(e);
             }
@@ -172,13 +179,14 @@ namespace Intel.Manageability.Cim
             return list;
         }
 
-        private static List<XmlElement> Find(XmlElement bag, string name)
+        // A nil element is a property without a value: it is found only to be replaced.
+        private static List<XmlElement> Find(XmlElement bag, string name, bool nil = false)
         {
             List<XmlElement> found = new List<XmlElement>();
             if (bag == null) return found;
             foreach (XmlNode node in bag.ChildNodes)
             {
-                if (node is XmlElement && node.LocalName == name) found.Add((XmlElement)node);
+                if (node is XmlElement && node.LocalName == name && (nil || ((XmlElement)node).GetAttribute("nil", XSI) != "true")) found.Add((XmlElement)node);
             }
             return found;
         }
