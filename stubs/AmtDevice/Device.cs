@@ -186,7 +186,9 @@ namespace AmtDevice
             int port = hp.Length > 1 ? int.Parse(hp[1]) : 162;
             List<byte> pet = new List<byte>(Guid.Parse(Settings["Uuid"]).ToByteArray());
             pet.AddRange(new byte[] { 0, (byte)(next & 0xFF) });                         // sequence number
-            pet.AddRange(new[] { rec[3], rec[2], rec[1], rec[0], (byte)0, (byte)0 });     // local time (big-endian), UTC offset
+            uint since1998 = BitConverter.ToUInt32(rec, 0) - 883612800;
+            pet.AddRange(BitConverter.GetBytes(since1998).Reverse());                     // local time: seconds since 1998 (big-endian)
+            pet.AddRange(new byte[] { 0xFF, 0xFF });                                      // UTC offset: unspecified
             pet.AddRange(new[] { (byte)0x20, rec[8], rec[9], rec[4], rec[10], rec[11], rec[12] }); // trap source, event source, severity, device, sensor, entity, instance
             pet.AddRange(rec.Skip(13));                                                   // event data
             pet.AddRange(new byte[] { 0x19, 0, 0, 0x01, 0x57, 0, 0 });                     // language, IANA 343, system id

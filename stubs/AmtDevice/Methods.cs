@@ -350,7 +350,7 @@ namespace AmtDevice
             ["AMT_AgentPresenceWatchdog.RegisterAgent"] = (d, c) =>
             {
                 c.Target["CurrentState"] = "2"; c.Target["_Seq"] = "0";
-                c.Set("SequenceNumber", 0); c.Set("HeartbeatTime", c.Target["TimeoutInterval"]); return 0;
+                c.Set("SequenceNumber", 0); c.Set("AgentHeartbeatTime", c.Target["TimeoutInterval"]); return 0;
             },
             ["AMT_AgentPresenceWatchdog.AssertPresence"] = (d, c) =>
             {
@@ -604,7 +604,7 @@ namespace AmtDevice
             input.AppendChild(input.OwnerDocument.CreateElement("SequenceNumber")).InnerText = c.In("SessionSequenceNumber") ?? "0";
             Call inner = new Call { Input = input, Target = Find("AMT_AgentPresenceWatchdog", key).FirstOrDefault() };
             uint rv = Methods["AMT_AgentPresenceWatchdog." + method](this, inner);
-            foreach (var p in inner.Out) c.Out.Add(new KeyValuePair<string, string>(p.Key == "SequenceNumber" ? "SessionSequenceNumber" : p.Key == "HeartbeatTime" ? "AgentHeartbeatTime" : p.Key, p.Value));
+            foreach (var p in inner.Out) c.Out.Add(new KeyValuePair<string, string>(p.Key == "SequenceNumber" ? "SessionSequenceNumber" : p.Key, p.Value));
             return rv;
         }
 

@@ -66,7 +66,8 @@ namespace AmtDevice
             try
             {
                 string reply;
-                lock (this) reply = Dispatch(action, uri, selectors, body);
+                try { lock (this) reply = Dispatch(action, uri, selectors, body); }
+                catch (Exception e) when (!(e is WsManFault)) { throw new WsManFault("Receiver", "w:InternalError", e.Message, null); }
                 return Envelope(action + "Response", messageId, reply);
             }
             catch (WsManFault f)
