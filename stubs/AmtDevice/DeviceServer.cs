@@ -62,6 +62,8 @@ namespace AmtDevice
             HttpListenerResponse response = context.Response;
             try
             {
+                // The device names itself and its core version in every reply (discovery reads it).
+                response.Headers["Server"] = "Intel(R) Active Management Technology " + Device.Version("Core");
                 string request = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
                 if (!Authorized(context.Request))
                 {
