@@ -355,8 +355,8 @@ namespace AmtDevice
             ["AMT_AgentPresenceWatchdog.AssertPresence"] = (d, c) =>
             {
                 if (c.Target == null || c.Target.U("CurrentState") != 2) return INVALID_HANDLE;
-                if (c.U("SequenceNumber") < c.Target.U("_Seq")) return INVALID_PARAMETER;
-                c.Target["_Seq"] = (c.U("SequenceNumber") + 1).ToString(); return 0;
+                if (Sequence(c) < c.Target.U("_Seq")) return INVALID_PARAMETER;
+                c.Target["_Seq"] = (Sequence(c) + 1).ToString(); return 0;
             },
             ["AMT_AgentPresenceWatchdog.AssertShutdown"] = (d, c) =>
             {
@@ -559,9 +559,9 @@ namespace AmtDevice
             },
             ["NA.SetVlan"] = (d, c) => { d.One("AMT_EthernetPortSettings")["VLANTag"] = c.In("VlanMode") == "true" ? c.In("VlanTag") : "0"; return 0; },
             // Agent watchdogs and network access control (SOAP)
-            ["WD.Register"] = (d, c) => d.Watchdog(c, "RegisterAgent"),
-            ["WD.Heartbeat"] = (d, c) => d.Watchdog(c, "AssertPresence"),
-            ["WD.Shutdown"] = (d, c) => d.Watchdog(c, "AssertShutdown"),
+            ["WD.Register"] = (d, c) => { c.Target = d.Agent(c.In("AgentID"), true); return Methods["AMT_AgentPresenceWatchdog.RegisterAgent"](d, c); },
+            ["WD.Heartbeat"] = (d, c) => { c.Target = d.Agent(c.In("AgentID"), false); return Methods["AMT_AgentPresenceWatchdog.AssertPresence"](d, c); },
+            ["WD.Shutdown"] = (d, c) => { c.Target = d.Agent(c.In("AgentID"), false); return Methods["AMT_AgentPresenceWatchdog.AssertShutdown"](d, c); },
             ["EAC.Status"] = (d, c) => { c.Set("Enabled", d.Settings.B("EacEnabled")); return 0; },
             ["EAC.Enable"] = (d, c) => { d.Settings["EacEnabled"] = c.In("Enabled"); return 0; },
             ["EAC.Update"] = (d, c) => { d.postureCount++; return 0; },
@@ -590,23 +590,18 @@ namespace AmtDevice
             return v == null ? null : v["VersionString"];
         }
 
-        /// <summary>The SOAP watchdog calls: the agent ID names the watchdog as its DeviceID does over WS-Management.</summary>
-        uint Watchdog(Call c, string method)
+        /// <summary>The watchdog an agent's ID names (as DeviceID over WS-Management); registering creates it.</summary>
+        Inst Agent(string id, bool create)
         {
-            string id = c.In("AgentID");
-            Dictionary<string, string> key = new Dictionary<string, string> { ["DeviceID"] = id };
-            if (method == "RegisterAgent" && !Find("AMT_AgentPresenceWatchdog", key).Any())
-            {
-                Inst w = Add(new Inst("AMT_AgentPresenceWatchdog"));
-                w["DeviceID"] = id; w["TimeoutInterval"] = Settings["WatchdogHeartbeat"] ?? "30";
-            }
-            XmlElement input = new XmlDocument().CreateElement("i");
-            input.AppendChild(input.OwnerDocument.CreateElement("SequenceNumber")).InnerText = c.In("SessionSequenceNumber") ?? "0";
-            Call inner = new Call { Input = input, Target = Find("AMT_AgentPresenceWatchdog", key).FirstOrDefault() };
-            uint rv = Methods["AMT_AgentPresenceWatchdog." + method](this, inner);
-            foreach (var p in inner.Out) c.Out.Add(new KeyValuePair<string, string>(p.Key == "SequenceNumber" ? "SessionSequenceNumber" : p.Key, p.Value));
-            return rv;
+            Inst w = Find("AMT_AgentPresenceWatchdog", new Dictionary<string, string> { ["DeviceID"] = id }).FirstOrDefault();
+            if (w != null || !create) return w;
+            w = Add(new Inst("AMT_AgentPresenceWatchdog"));
+            w["DeviceID"] = id;
+            w["TimeoutInterval"] = Settings["WatchdogHeartbeat"] ?? "30";
+            return w;
         }
+
+        static uint Sequence(Call c) { uint v; uint.TryParse(c.In("SequenceNumber") ?? c.In("SessionSequenceNumber"), out v); return v; }
 
         /// <summary>An element's content as XML with local names only (it is put back under the reply's namespace).</summary>
         static string Local(XmlElement e)

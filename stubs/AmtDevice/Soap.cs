@@ -11,7 +11,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Security;
 using System.Text;
 using System.Xml;
 
@@ -116,7 +115,7 @@ namespace AmtDevice
             ["GetPostureSigner"] = new[] { "EAC.GetSigner", "SignCertificateHandle" },
             ["SetPostureSigner"] = new[] { "EAC.SetSigner", "" },
             // AgentWatchdogLocal
-            ["AgentWatchdogRegister"] = new[] { "WD.Register", "SessionSequenceNumber,AgentHeartbeatTime" },
+            ["AgentWatchdogRegister"] = new[] { "WD.Register", "SessionSequenceNumber=SequenceNumber,AgentHeartbeatTime" },
             ["AgentWatchdogHeartbeat"] = new[] { "WD.Heartbeat", "" },
             ["AgentWatchdogShutdown"] = new[] { "WD.Shutdown", "" },
         };

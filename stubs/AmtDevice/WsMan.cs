@@ -165,15 +165,8 @@ namespace AmtDevice
                 throw new WsManFault("Sender", "a:ActionNotSupported", "The action is not supported by the service.", "ActionMismatch");
             Call c = new Call { Input = body };
             // An agent registers itself: the watchdog it names comes into being then.
-            if (cls == "AMT_AgentPresenceWatchdog" && method == "RegisterAgent" && !Find(cls, selectors).Any())
-            {
-                Inst w = new Inst(cls);
-                foreach (var s in selectors) w[s.Key] = s.Value;
-                w["TimeoutInterval"] = Settings["WatchdogHeartbeat"] ?? "30";
-                Items.Add(w);
-            }
-            c.Target = Find(cls, selectors.Count == 0 ? null : selectors).FirstOrDefault();
-            if (c.Target == null && cls != "AMT_AgentPresenceWatchdog") Target(cls, selectors);
+            bool agent = cls == "AMT_AgentPresenceWatchdog" && selectors.ContainsKey("DeviceID");
+            c.Target = agent ? Agent(selectors["DeviceID"], method == "RegisterAgent") : Target(cls, selectors);
             uint rv = m(this, c);
             StringBuilder o = new StringBuilder("<h:" + method + "_OUTPUT xmlns:h=\"" + uri + "\">");
             foreach (var p in c.Out) o.Append("<h:" + p.Key + ">" + p.Value + "</h:" + p.Key + ">");
