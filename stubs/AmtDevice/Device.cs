@@ -177,13 +177,14 @@ namespace AmtDevice
 
         static bool Match(Inst f, string name, byte value) { uint v = f.U(name); return v == 0xFF || v == value; }
 
-        /// <summary>Sends an SNMPv1 trap carrying the PET frame of an event record to address[:port] (port 162 by default).</summary>
+        /// <summary>Sends an SNMPv1 trap carrying the PET frame of an event record to address[:port] (by default the
+        /// port of the TrapPort setting, else 162).</summary>
         void Trap(string to, string community, byte[] rec)
         {
             string[] hp = to.Split(':');
             IPAddress ip;
             if (hp.Length > 2 || !IPAddress.TryParse(hp[0], out ip)) return;
-            int port = hp.Length > 1 ? int.Parse(hp[1]) : 162;
+            int port = hp.Length > 1 ? int.Parse(hp[1]) : Settings.U("TrapPort") > 0 ? (int)Settings.U("TrapPort") : 162;
             List<byte> pet = new List<byte>(Guid.Parse(Settings["Uuid"]).ToByteArray());
             pet.AddRange(new byte[] { 0, (byte)(next & 0xFF) });                         // sequence number
             uint since1998 = BitConverter.ToUInt32(rec, 0) - 883612800;
