@@ -1,0 +1,89 @@
+using System;
+using System.Collections.ObjectModel;
+using Intel.Manageability.Cim.Typed;
+
+namespace ManageabilityStack
+{
+    /// <summary>
+    /// Security administration of a system: versions, control mode and power saving options, over
+    /// WS-Management where the system has it and the security administration SOAP service otherwise.
+    /// </summary>
+    public class AmtSecurityAdmin
+    {
+        /// <summary>The control mode the system was provisioned in.</summary>
+        public enum ProvisioningMode
+        {
+            None = 0,
+            Client = 1,
+            Admin = 2,
+        }
+
+        private SecurityAdministrationService service;
+        private AmtSystem system;
+        private AmtGeneralInfo generalInfo;
+
+        public AmtSecurityAdmin(SecurityAdministrationService service, AmtSystem system, AmtGeneralInfo generalInfo)
+        {
+            this.service = service;
+            this.system = system;
+            this.generalInfo = generalInfo;
+        }
+
+        public string GetCoreVersion()
+        {
+            return generalInfo.GetCoreVersion();
+        }
+
+        public string GetBuildNum()
+        {
+            return generalInfo.GetBuildNum();
+        }
+
+        public ProvisioningMode GetProvisioningMode()
+        {
+            if (system.WsMan != null)
+            {
+                try
+                {
+                    IPS_HostBasedSetupService setup = new IPS_HostBasedSetupService(system.WsMan.Client);
+                    setup.Get();
+                    return (ProvisioningMode)setup.CurrentControlMode;
+                }
+                catch (Exception e)
+                {
+                    system.WsMan.WsmanException(e);
+                }
+            }
+            // The SOAP service reports 1 for enterprise (admin) and 2 for small business (client) mode.
+            uint mode;
+            if (service.GetProvisioningMode(out mode) != (uint)AmtCallStatus.SUCCESS) return ProvisioningMode.None;
+            return (mode == 1) ? ProvisioningMode.Admin : (mode == 2) ? ProvisioningMode.Client : ProvisioningMode.None;
+        }
+
+        public AmtCallStatus GetPowerSavingOptions(out int activeStateAC, out int wakeOnNetAccessThresholdAC, out int wakeOnNetAccessSleepTimer)
+        {
+            PowerStateType active, threshold;
+            bool thresholdSpecified, timerSpecified;
+            ushort timer;
+            AmtCallStatus status = (AmtCallStatus)service.GetPowerSavingOptions(out active, out threshold, out thresholdSpecified, out timer, out timerSpecified);
+            activeStateAC = (int)active;
+            wakeOnNetAccessThresholdAC = thresholdSpecified ? (int)threshold : -1;
+            wakeOnNetAccessSleepTimer = timerSpecified ? timer : -1;
+            return status;
+        }
+
+        public string GetPowerSavingOptionsStr()
+        {
+            try
+            {
+                int active, threshold, timer;
+                if (GetPowerSavingOptions(out active, out threshold, out timer) != AmtCallStatus.SUCCESS) return "Unknown";
+                return ((PowerStateType)active).ToString();
+            }
+            catch (Exception)
+            {
+                return "Unknown";
+            }
+        }
+    }
+}
