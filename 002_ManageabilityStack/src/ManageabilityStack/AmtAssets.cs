@@ -87,9 +87,9 @@ namespace ManageabilityStack
         public ushort Capabilities, CommandSet1, CommandSet2;
 
         public string MaxMediaSizeLStr { get { return MaxMediaSize + " bytes"; } }
-        public string CapabilitiesStr1 { get { return Names(Capabilities, new string[] { 8, "DMA", 9, "LBA", 11, "IORDY", 13, "Standby timer" }); } }
-        public string CapabilitiesStr2 { get { return Names(CommandSet1, new string[] { 0, "SMART", 1, "Security", 2, "Removable media", 3, "Power management", 5, "Write cache", 6, "Look-ahead" }); } }
-        public string CapabilitiesStr3 { get { return Names(CommandSet2, new string[] { 10, "48-bit address", 12, "Flush cache", 13, "Flush cache ext" }); } }
+        public string CapabilitiesStr1 { get { return Names(Capabilities, new object[] { 8, "DMA", 9, "LBA", 11, "IORDY", 13, "Standby timer" }); } }
+        public string CapabilitiesStr2 { get { return Names(CommandSet1, new object[] { 0, "SMART", 1, "Security", 2, "Removable media", 3, "Power management", 5, "Write cache", 6, "Look-ahead" }); } }
+        public string CapabilitiesStr3 { get { return Names(CommandSet2, new object[] { 10, "48-bit address", 12, "Flush cache", 13, "Flush cache ext" }); } }
 
         private static string Names(ushort word, object[] bits)
         {

@@ -18,6 +18,14 @@ namespace ManageabilityStack
             Admin = 2,
         }
 
+        /// <summary>Which of the web user interface, serial over LAN and IDE redirection are enabled.</summary>
+        public class EnabledInterfaces
+        {
+            public bool WebUI;
+            public bool SerialOverLAN;
+            public bool IdeRedirection;
+        }
+
         private SecurityAdministrationService service;
         private AmtSystem system;
         private AmtGeneralInfo generalInfo;

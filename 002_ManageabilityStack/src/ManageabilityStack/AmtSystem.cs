@@ -158,9 +158,7 @@ namespace ManageabilityStack
                 string version;
                 if (WsManSupport)
                 {
-                    ConnectionInfo info = new ConnectionInfo();
-                    info.Host = HostName; info.Port = Port; info.UserName = Username; info.Password = password;
-                    info.Secure = UseTls; info.Proxy = HttpProxy;
+                    ConnectionInfo info = new ConnectionInfo(HostName, Port, Username, password, UseTls, null, ConnectionInfo.AuthMethod.Digest, HttpProxy, null);
                     WsMan = new AmtWsMan(new WsManClient(info));
                     Collection<CIM_SoftwareIdentity> identities = CIM_SoftwareIdentity.Enumerate(WsMan.Client);
                     version = (identities.Count > 0 && identities[0].VersionStringExist) ? identities[0].VersionString : "";

@@ -803,6 +803,42 @@ namespace ManageabilityStack {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/GeneralInfo/2004/01")]
     public partial class GenInfoIderSessionLogEntryType {
+        
+        private uint consoleAddressField;
+        
+        private ushort portField;
+        
+        private uint timeStampField;
+        
+        /// <remarks/>
+        public uint ConsoleAddress {
+            get {
+                return this.consoleAddressField;
+            }
+            set {
+                this.consoleAddressField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ushort Port {
+            get {
+                return this.portField;
+            }
+            set {
+                this.portField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public uint TimeStamp {
+            get {
+                return this.timeStampField;
+            }
+            set {
+                this.timeStampField = value;
+            }
+        }
     }
 
     /// <remarks/>

@@ -11,6 +11,10 @@ namespace Intel.Manageability.Cim.Typed
         public string[] AccessLog { get { return Prop<string[]>("AccessLog"); } }
         public bool AccessLogExist { get { return Has("AccessLog"); } }
 
+        public bool ListenerEnabled { get { return Prop<bool>("ListenerEnabled"); } set { Set("ListenerEnabled", value); } }
+        public bool ListenerEnabledExist { get { return Has("ListenerEnabled"); } }
+
         public void Get() { Read(null); }
+        public void Put() { Write(); }
     }
 }
