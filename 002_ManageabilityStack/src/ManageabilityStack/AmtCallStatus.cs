@@ -2,10 +2,14 @@ namespace ManageabilityStack
 {
     /// <summary>
     /// Status of a call to an AMT device: the device's own status codes, and the library's codes for calls
-    /// that did not reach the device. Ok, Success and OK are other names of SUCCESS.
+    /// that did not reach the device. Ok, Success and OK are other names of SUCCESS; the order of the names
+    /// makes ToString() give SUCCESS.
     /// </summary>
     public enum AmtCallStatus : uint
     {
+        OK = SUCCESS,
+        Ok = SUCCESS,
+        Success = SUCCESS,
         SUCCESS = 0,
         INTERNAL_ERROR = 1,
         NOT_READY = 2,
@@ -20,8 +24,5 @@ namespace ManageabilityStack
         CALL_SKIPPED = 0x10002,
         UNSUPPORTED = 0x10003,
         NO_PROCESS = 0x10004,
-        OK = SUCCESS,
-        Ok = SUCCESS,
-        Success = SUCCESS,
     }
 }

@@ -1,16 +1,13 @@
 using System;
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
-using System.Xml;
 
 namespace ManageabilityStack
 {
     /// <summary>
-    /// Finds AMT devices in a range of addresses: each address is sent an unauthenticated WS-Management
-    /// Identify request, and a device that answers as AMT is reported with its version.
+    /// Finds AMT devices in a range of addresses: each address is asked for its web page, and a device
+    /// whose answer names AMT as its server is reported with its version.
     /// </summary>
     public class AmtDiscovery
     {
@@ -36,7 +33,7 @@ namespace ManageabilityStack
         public delegate void AmtDiscoveryEventHandler(AmtDiscovery amtDiscovery, IPEndPoint ep, AmtDiscoveryEvent e, AmtDiscoveredComputer computer);
         public event AmtDiscoveryEventHandler OnDiscoveryEvent;
 
-        private const string IdentifyRequest = "<s:Envelope xmlns:s=\"http://www.w3.org/2003/05/soap-envelope\" xmlns:wsmid=\"http://schemas.dmtf.org/wbem/wsman/identity/1/wsmanidentity.xsd\"><s:Header/><s:Body><wsmid:Identify/></s:Body></s:Envelope>";
+        private const string ServerName = "Intel(R) Active Management Technology ";
         private const int Timeout = 2000;
 
         private Thread thread;
@@ -94,33 +91,32 @@ namespace ManageabilityStack
             Raise(null, AmtDiscoveryEvent.Done, null);
         }
 
-        /// <summary>Asks the address to identify itself; null when nothing answers as AMT.</summary>
+        /// <summary>Asks the address for its web page; null when nothing answers as AMT.</summary>
         public static AmtDiscoveredComputer Probe(IPEndPoint ep)
         {
-            string version;
+            string server = null;
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + ep + "/wsman");
-                request.Method = "POST";
-                request.ContentType = "application/soap+xml;charset=UTF-8";
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + ep + "/");
                 request.Timeout = Timeout;
                 request.Proxy = null;
-                byte[] body = Encoding.UTF8.GetBytes(IdentifyRequest);
-                using (Stream s = request.GetRequestStream()) s.Write(body, 0, body.Length);
-                XmlDocument reply = new XmlDocument();
-                using (WebResponse response = request.GetResponse()) reply.Load(response.GetResponseStream());
-                XmlNodeList vendor = reply.GetElementsByTagName("ProductVendor", "http://schemas.dmtf.org/wbem/wsman/identity/1/wsmanidentity.xsd");
-                XmlNodeList product = reply.GetElementsByTagName("ProductVersion", "http://schemas.dmtf.org/wbem/wsman/identity/1/wsmanidentity.xsd");
-                if (vendor.Count == 0 || product.Count == 0 || !vendor[0].InnerText.StartsWith("Intel")) return null;
-                version = product[0].InnerText.Trim();
+                using (WebResponse response = request.GetResponse()) server = response.Headers["Server"];
+            }
+            catch (WebException e)
+            {
+                // A device asks for its credentials first; the refusal names it all the same.
+                if (e.Response == null) return null;
+                server = e.Response.Headers["Server"];
+                e.Response.Close();
             }
             catch (Exception)
             {
                 return null;
             }
-            // The product version reads "AMT major.minor".
-            if (!version.StartsWith("AMT ")) return null;
-            string[] parts = version.Substring(4).Split('.');
+            // The server reads "Intel(R) Active Management Technology major.minor.build".
+            if (server == null || !server.StartsWith(ServerName)) return null;
+            string version = server.Substring(ServerName.Length).Trim();
+            string[] parts = version.Split('.');
             AmtDiscoveredComputer computer = new AmtDiscoveredComputer();
             UInt32.TryParse(parts[0], out computer.AmtRev);
             if (parts.Length > 1) UInt32.TryParse(parts[1], out computer.AmtRevMin);
@@ -138,7 +134,7 @@ namespace ManageabilityStack
                 computer.Entry.AddressList = new IPAddress[] { ep.Address };
                 computer.Hostname = ep.Address.ToString();
             }
-            computer.Info = version + (computer.UseTls ? ", TLS" : "");
+            computer.Info = "AMT " + version + (computer.UseTls ? ", TLS" : "");
             return computer;
         }
 
