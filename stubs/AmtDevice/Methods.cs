@@ -31,7 +31,7 @@ namespace AmtDevice
             Inst p = One("CIM_AssociatedPowerManagementService");
             bool on = p.U("PowerState") == 2, wantOn = new uint[] { 2, 5, 9, 10, 11, 14, 15, 16 }.Contains(requested);
             if (!new uint[] { 2, 5, 6, 8, 9, 10, 11, 12, 13, 14, 15, 16 }.Contains(requested)) return 5;
-            if (on == (requested == 2) || (!on && wantOn)) return 2;
+            if (on == (requested == 2) || (!on && wantOn && requested != 2)) return 2;
             p["PowerState"] = wantOn ? "2" : requested == 6 || requested == 13 ? "6" : "8";
             p.Remove("AvailableRequestedPowerStates");
             foreach (string s in (wantOn ? "8 5 10 6 12 13 14 15 16" : "2").Split(' ')) p.Add("AvailableRequestedPowerStates", s);

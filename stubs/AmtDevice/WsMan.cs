@@ -120,6 +120,7 @@ namespace AmtDevice
                 case WXF + "/Put":
                     {
                         Inst i = Target(cls, selectors);
+                        Putting(i, body);
                         foreach (string name in body.ChildNodes.OfType<XmlElement>().Select(e => e.LocalName).Distinct()) i.Remove(name);
                         Fill(i, body);
                         return Xml(i);
@@ -193,10 +194,10 @@ namespace AmtDevice
             return s.Append("</h:" + i.Class + ">").ToString();
         }
 
-        /// <summary>Adds the properties of a class element: text, or endpoint references kept in canonical form.</summary>
+        /// <summary>Adds the properties of a class element: text, or endpoint references kept in canonical form (a nil one is left out).</summary>
         public void Fill(Inst i, XmlElement body)
         {
-            foreach (XmlElement e in body.ChildNodes.OfType<XmlElement>()) i.Add(e.LocalName, Value(e));
+            foreach (XmlElement e in body.ChildNodes.OfType<XmlElement>().Where(x => x.GetAttribute("nil", "http://www.w3.org/2001/XMLSchema-instance") != "true")) i.Add(e.LocalName, Value(e));
         }
 
         public string Value(XmlElement e)

@@ -171,6 +171,7 @@ namespace Intel.Manageability.Cim
             }
             XmlElement e = owner.OwnerDocument.CreateElement(owner.Prefix, name, owner.NamespaceURI);
             if (value is CimReference) ((CimReference)value).WriteTo(e);
+            else if (value is CimDateTime) ((CimDateTime)value).WriteTo(e);
             else if (value is byte[]) e.InnerText = Convert.ToBase64String((byte[])value);
             else if (value is bool) e.InnerText = (bool)value ? "true" : "false";
             else if (value is IFormattable) e.InnerText = ((IFormattable)value).ToString(null, CultureInfo.InvariantCulture);
