@@ -12,6 +12,7 @@ namespace PanelTests
     /// <summary>
     /// A device stand-in hosted in this process, a connected AmtSystem for it, and a form that shows the
     /// panel under test after its Setup, as MainForm does (the identity check of MainForm is not on this path).
+    /// The test classes run one after another (xunit.runner.json): forms of several threads do not mix here.
     /// </summary>
     public abstract class Bench : IDisposable
     {
