@@ -83,7 +83,7 @@ namespace Hi_Manager.Panels
             this.labelPasswordNote.Name = "labelPasswordNote";
             this.labelPasswordNote.Size = new System.Drawing.Size(468, 36);
             this.labelPasswordNote.TabIndex = 5;
-            this.labelPasswordNote.Text = "The password has 8 characters. Leave it empty to keep the current one.";
+            this.labelPasswordNote.Text = "The password must have 8 characters. Leave it empty to keep the current one.";
             // 
             // btnKVMPort
             // 
