@@ -180,7 +180,13 @@ namespace ManageabilityStack
                 Remote = new AmtRemote(this);
                 RedirectorWrapper = NewRedirectorWrapper();
                 SetState(AmtSystemObjState.Connected);
-                Events.FetchCache();
+                // While connected, the event caches are filled again whenever they were dropped (a cleared log).
+                AmtEventManager events = Events;
+                while (State == AmtSystemObjState.Connected && Events == events)
+                {
+                    if (!events.IsCached()) events.FetchCache();
+                    Thread.Sleep(1000);
+                }
             }
             catch (Exception e)
             {
