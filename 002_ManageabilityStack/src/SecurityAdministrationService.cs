@@ -673,6 +673,33 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
             this.AddUserAclEntryExCompleted(this, new AddUserAclEntryExCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
+    
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://schemas.intel.com/platform/client/SecurityAdministration/2004/01/" +
+        "GetDigestRealm", RequestNamespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01", ResponseNamespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [return: System.Xml.Serialization.XmlElementAttribute("StatusCode")]
+    public uint GetDigestRealm(out string DigestRealm) {
+        object[] results = this.Invoke("GetDigestRealm", new object[0]);
+        DigestRealm = ((string)(results[1]));
+        return ((uint)(results[0]));
+    }
+    
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://schemas.intel.com/platform/client/SecurityAdministration/2004/01/" +
+        "GetKerberosOptions", RequestNamespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01", ResponseNamespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [return: System.Xml.Serialization.XmlElementAttribute("StatusCode")]
+    public uint GetKerberosOptions(out KerberosOptionsType KerberosOptions) {
+        object[] results = this.Invoke("GetKerberosOptions", new object[0]);
+        KerberosOptions = ((KerberosOptionsType)(results[1]));
+        return ((uint)(results[0]));
+    }
+    
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://schemas.intel.com/platform/client/SecurityAdministration/2004/01/" +
+        "GetTlsOptions", RequestNamespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01", ResponseNamespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [return: System.Xml.Serialization.XmlElementAttribute("StatusCode")]
+    public uint GetTlsOptions([System.Xml.Serialization.XmlElementAttribute("TlsOptions")] out TlsOptionsType[] TlsOptions) {
+        object[] results = this.Invoke("GetTlsOptions", new object[0]);
+        TlsOptions = ((TlsOptionsType[])(results[1]));
+        return ((uint)(results[0]));
+    }
 }
 
 public partial class SecurityAdministrationService : System.Web.Services.Protocols.SoapHttpClientProtocol

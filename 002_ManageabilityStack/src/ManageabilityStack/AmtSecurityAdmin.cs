@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Security.Cryptography.X509Certificates;
 using Intel.Manageability.Cim.Typed;
 
 namespace ManageabilityStack
@@ -92,6 +94,168 @@ namespace ManageabilityStack
             {
                 return "Unknown";
             }
+        }
+
+        /// <summary>A power package: the power states the firmware stays on in, named by its GUID.</summary>
+        public class AmtPowerPackage
+        {
+            public byte[] PolicyGUID;
+            public string PolicyDescriptor;
+        }
+
+        /// <summary>A user access control entry: its handle, its user name and the realms it may use.</summary>
+        public class AmtUserAcl
+        {
+            public uint Handle;
+            public string Username;
+            public uint[] Realms;
+        }
+
+        public EnabledInterfaces GetEnabledInterfaces()
+        {
+            return generalInfo.GetEnabledInterfaces();
+        }
+
+        public AmtPowerPackage[] GetPowerPackages()
+        {
+            byte[][] guids;
+            if (service.EnumeratePowerPackages(out guids) != (uint)AmtCallStatus.SUCCESS || guids == null) return null;
+            List<AmtPowerPackage> packages = new List<AmtPowerPackage>();
+            foreach (byte[] guid in guids)
+            {
+                AmtPowerPackage package = new AmtPowerPackage();
+                package.PolicyGUID = guid;
+                if (service.GetPowerPackage(guid, out package.PolicyDescriptor) == (uint)AmtCallStatus.SUCCESS) packages.Add(package);
+            }
+            return packages.ToArray();
+        }
+
+        public AmtPowerPackage GetActivePowerPackage()
+        {
+            AmtPowerPackage package = new AmtPowerPackage();
+            if (service.GetActivePowerPackage(out package.PolicyGUID) != (uint)AmtCallStatus.SUCCESS) return null;
+            service.GetPowerPackage(package.PolicyGUID, out package.PolicyDescriptor);
+            return package;
+        }
+
+        public AmtCallStatus GetCRL(out CrlType[] crls)
+        {
+            return (AmtCallStatus)service.GetCRL(out crls);
+        }
+
+        public string[] GetTrustedFqdnCN()
+        {
+            string[] suffixes;
+            return (service.GetTrustedFqdnCN(out suffixes) == (uint)AmtCallStatus.SUCCESS) ? suffixes : null;
+        }
+
+        public PkiCapsType GetPkiCapabilities()
+        {
+            PkiCapsType caps;
+            return (service.GetPkiCapabilities(out caps) == (uint)AmtCallStatus.SUCCESS) ? caps : null;
+        }
+
+        public string GetDigestRealm()
+        {
+            if (system.WsMan != null)
+            {
+                try
+                {
+                    AMT_GeneralSettings settings = new AMT_GeneralSettings(system.WsMan.Client);
+                    settings.Get();
+                    return settings.DigestRealm;
+                }
+                catch (Exception e)
+                {
+                    system.WsMan.WsmanException(e);
+                }
+            }
+            string realm;
+            return (service.GetDigestRealm(out realm) == (uint)AmtCallStatus.SUCCESS) ? realm : null;
+        }
+
+        /// <summary>The certificate chain the TLS server presents, leaf first; null if none is set.</summary>
+        public X509Certificate2[] GetTLSCertificate()
+        {
+            CertificateChainType chain;
+            if (service.GetTLSCertificate(out chain) != (uint)AmtCallStatus.SUCCESS || chain == null || chain.Certificate == null) return null;
+            X509Certificate2[] certs = new X509Certificate2[chain.Certificate.Length];
+            for (int i = 0; i < certs.Length; i++) certs[i] = new X509Certificate2(chain.Certificate[i]);
+            return certs;
+        }
+
+        /// <summary>The trusted root certificates of the certificate store (WS-Management only).</summary>
+        public X509Certificate2[] GetTrustedRootCertificates()
+        {
+            if (system.WsMan == null) return null;
+            List<X509Certificate2> roots = new List<X509Certificate2>();
+            try
+            {
+                foreach (AMT_PublicKeyCertificate cert in AMT_PublicKeyCertificate.Enumerate(system.WsMan.Client))
+                {
+                    if (cert.TrustedRootCertficate && cert.X509Certificate != null) roots.Add(new X509Certificate2(cert.X509Certificate));
+                }
+            }
+            catch (Exception e)
+            {
+                system.WsMan.WsmanException(e);
+                return null;
+            }
+            return roots.ToArray();
+        }
+
+        /// <summary>The TLS authentication of the local (host) and of the network interface.</summary>
+        public AmtCallStatus GetTlsOptions(out TlsAthenticationType local, out TlsAthenticationType remote)
+        {
+            local = TlsAthenticationType.NoAuth;
+            remote = TlsAthenticationType.NoAuth;
+            TlsOptionsType[] options;
+            AmtCallStatus status = (AmtCallStatus)service.GetTlsOptions(out options);
+            if (status != AmtCallStatus.SUCCESS || options == null) return status;
+            foreach (TlsOptionsType option in options)
+            {
+                if (option.Interface == InterfaceType.LocalHostInterface) local = option.TlsAuthentication; else remote = option.TlsAuthentication;
+            }
+            return status;
+        }
+
+        public AmtCallStatus GetKerberosOptions(out KerberosOptionsType options)
+        {
+            return (AmtCallStatus)service.GetKerberosOptions(out options);
+        }
+
+        public string GetAdminAclEntry()
+        {
+            string username;
+            return (service.GetAdminAclEntry(out username) == (uint)AmtCallStatus.SUCCESS) ? username : null;
+        }
+
+        /// <summary>Reads every user entry, a page of handles at a time (StartIndex counts from 1).</summary>
+        public AmtCallStatus GetUserAclEntries(out AmtUserAcl[] entries)
+        {
+            entries = null;
+            List<AmtUserAcl> list = new List<AmtUserAcl>();
+            uint total, count;
+            uint[] handles;
+            do
+            {
+                AmtCallStatus status = (AmtCallStatus)service.EnumerateUserAclEntries((uint)list.Count + 1, out total, out count, out handles);
+                if (status != AmtCallStatus.SUCCESS) return status;
+                if (handles == null || handles.Length == 0) break;
+                foreach (uint handle in handles)
+                {
+                    UserAclEntryType entry;
+                    status = (AmtCallStatus)service.GetUserAclEntry(handle, out entry);
+                    if (status != AmtCallStatus.SUCCESS) return status;
+                    AmtUserAcl acl = new AmtUserAcl();
+                    acl.Handle = handle;
+                    acl.Username = entry.Username;
+                    acl.Realms = entry.Realms;
+                    list.Add(acl);
+                }
+            } while (list.Count < total);
+            entries = list.ToArray();
+            return AmtCallStatus.SUCCESS;
         }
     }
 }

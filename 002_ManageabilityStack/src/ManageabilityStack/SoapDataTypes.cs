@@ -18,6 +18,19 @@ namespace ManageabilityStack {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
     public partial class CertificateChainType {
+        
+        private byte[][] certificateField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Certificate", DataType="base64Binary")]
+        public byte[][] Certificate {
+            get {
+                return this.certificateField;
+            }
+            set {
+                this.certificateField = value;
+            }
+        }
     }
 
     /// <remarks/>
@@ -36,6 +49,31 @@ namespace ManageabilityStack {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
     public partial class CrlType {
+        
+        private string urlField;
+
+        /// <remarks/>
+        public string Url {
+            get {
+                return this.urlField;
+            }
+            set {
+                this.urlField = value;
+            }
+        }
+
+        private byte[][] serialNumberField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("SerialNumber", DataType="base64Binary")]
+        public byte[][] SerialNumber {
+            get {
+                return this.serialNumberField;
+            }
+            set {
+                this.serialNumberField = value;
+            }
+        }
     }
 
     /// <remarks/>
@@ -45,6 +83,42 @@ namespace ManageabilityStack {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
     public partial class PkiCapsType {
+        
+        private uint crlStoreSizeField;
+
+        /// <remarks/>
+        public uint CrlStoreSize {
+            get {
+                return this.crlStoreSizeField;
+            }
+            set {
+                this.crlStoreSizeField = value;
+            }
+        }
+
+        private uint rootCertMaxInstancesField;
+
+        /// <remarks/>
+        public uint RootCertMaxInstances {
+            get {
+                return this.rootCertMaxInstancesField;
+            }
+            set {
+                this.rootCertMaxInstancesField = value;
+            }
+        }
+
+        private uint fqdnSuffixMaxEntriesField;
+
+        /// <remarks/>
+        public uint FqdnSuffixMaxEntries {
+            get {
+                return this.fqdnSuffixMaxEntriesField;
+            }
+            set {
+                this.fqdnSuffixMaxEntriesField = value;
+            }
+        }
     }
 
     /// <remarks/>
@@ -126,6 +200,34 @@ namespace ManageabilityStack {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
     public partial class KerberosOptionsType {
+        
+        private string kerberosRealmNameField;
+
+        /// <remarks/>
+        public string KerberosRealmName {
+            get {
+                return this.kerberosRealmNameField;
+            }
+            set {
+                this.kerberosRealmNameField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
+    public enum TlsAthenticationType {
+        
+        /// <remarks/>
+        NoAuth,
+        
+        /// <remarks/>
+        ServerAuth,
+        
+        /// <remarks/>
+        MutualAuth,
     }
 
     /// <remarks/>
@@ -134,7 +236,44 @@ namespace ManageabilityStack {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
-    public partial class TlsAthenticationType {
+    public partial class TlsOptionsType {
+        
+        private InterfaceType interfaceField;
+
+        /// <remarks/>
+        public InterfaceType Interface {
+            get {
+                return this.interfaceField;
+            }
+            set {
+                this.interfaceField = value;
+            }
+        }
+
+        private TlsAthenticationType tlsAuthenticationField;
+
+        /// <remarks/>
+        public TlsAthenticationType TlsAuthentication {
+            get {
+                return this.tlsAuthenticationField;
+            }
+            set {
+                this.tlsAuthenticationField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
+    public enum InterfaceType {
+        
+        /// <remarks/>
+        NetworkInterface,
+        
+        /// <remarks/>
+        LocalHostInterface,
     }
 
     /// <remarks/>

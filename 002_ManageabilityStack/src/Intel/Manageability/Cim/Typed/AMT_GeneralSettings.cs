@@ -23,6 +23,7 @@ namespace Intel.Manageability.Cim.Typed
         public bool DDNSTTLExist { get { return Has("DDNSTTL"); } }
         public bool NetworkInterfaceEnabled { get { return Prop<bool>("NetworkInterfaceEnabled"); } }
         public bool NetworkInterfaceEnabledExist { get { return Has("NetworkInterfaceEnabled"); } }
+        public string DigestRealm { get { return Prop<string>("DigestRealm"); } }
 
         public void Get() { Read(null); }
         public void Put() { Write(); }
