@@ -31,6 +31,7 @@ namespace AmtDevice
             this.user = user;
             this.password = password;
             Device = new Device(dataFile, address + ":" + port);
+            Device.Settings["AdminUser"] = user;
         }
 
         public void Start()

@@ -527,7 +527,7 @@ namespace AmtDevice
             {
                 Inst g = d.One("AMT_GeneralSettings"), e = d.One("AMT_EthernetPortSettings"), s = d.One("AMT_SetupAndConfigurationService");
                 uint redir = d.One("AMT_RedirectionService").U("EnabledState");
-                c.Set("HostName", g["HostName"]); c.Set("DomainName", g["DomainName"]); c.Set("PingResponseEnabled", g["PingResponseEnabled"]);
+                c.Set("HostName", g["HostName"]); c.Set("DomainName", g["DomainName"]); c.Set("DigestRealm", g["DigestRealm"]); c.Set("PingResponseEnabled", g["PingResponseEnabled"]);
                 c.Set("NetworkInterfaceEnabled", g["NetworkInterfaceEnabled"]); c.Set("ListenerEnabled", d.One("AMT_RedirectionService")["ListenerEnabled"]);
                 c.Set("VLanMode", e.U("VLANTag") != 0); c.Set("VLanTag", e.U("VLANTag"));
                 bool sol = redir == 2 || redir == 32770 || redir == 32771, ider = redir == 2 || redir == 32769 || redir == 32771;
@@ -574,6 +574,43 @@ namespace AmtDevice
             },
             ["EAC.GetSigner"] = (d, c) => { c.Set("SignCertificateHandle", d.Settings["PostureSigner"]); return 0; },
             ["EAC.SetSigner"] = (d, c) => { d.Settings["PostureSigner"] = c.In("SignCertificateHandle"); return 0; },
+            // Security administration (SOAP)
+            ["SA.Settings"] = (d, c) =>
+            {
+                Inst s = d.Settings;
+                foreach (string n in new[] { "KerberosRealmName", "CrlStoreSize", "RootCertMaxInstances", "FqdnSuffixMaxEntries", "ActiveStateAC", "WakeOnNetAccessThresholdAC", "WakeOnNetAccessSleepTimer", "AdminUser", "TlsCertificate" })
+                    c.Set(n, s.Raws(n).Select(Inst.Text).ToArray());
+                c.Set("FqdnSuffix", s.Raws("TrustedFqdn").Select(Inst.Text).ToArray());
+                if (s.Has("TlsNetwork")) { c.Set("Interface", "NetworkInterface"); c.Set("TlsAuthentication", s["TlsNetwork"]); }
+                if (s.Has("TlsLocal")) { c.Set("Interface", "LocalHostInterface"); c.Set("TlsAuthentication", s["TlsLocal"]); }
+                foreach (Inst crl in d.Of("Crl")) { c.Set("Url", crl["Url"]); c.Set("SerialNumber", crl["SerialNumber"]); }
+                return 0;
+            },
+            ["SA.PowerPackages"] = (d, c) =>
+            {
+                foreach (Inst p in d.Of("AMT_SystemPowerScheme")) { c.Set("PolicyGUID", p["SchemeGUID"]); if (p.B("_Active")) c.Set("ActiveGUID", p["SchemeGUID"]); }
+                return 0;
+            },
+            ["SA.PowerPackage"] = (d, c) =>
+            {
+                Inst p = d.Of("AMT_SystemPowerScheme").FirstOrDefault(x => x["SchemeGUID"] == c.In("PolicyGUID"));
+                if (p == null) return INVALID_PARAMETER;
+                c.Set("PolicyDescriptor", p["Description"]); return 0;
+            },
+            ["SA.UserAcls"] = (d, c) =>
+            {
+                uint[] h = d.Handles("UserAcl");
+                c.Set("TotalCount", h.Length);
+                foreach (uint x in h.Skip((int)Math.Max(1, c.U("StartIndex")) - 1)) c.Set("Handles", x);
+                return 0;
+            },
+            ["SA.UserAcl"] = (d, c) =>
+            {
+                Inst a = d.ByHandle("UserAcl", c.U("Handle"));
+                if (a == null) return INVALID_HANDLE;
+                c.Set("Username", a["Username"]); c.Set("Realms", a.Raws("Realm").Select(Inst.Text).ToArray());
+                return 0;
+            },
         };
 
         uint Remove(string cls, uint handle)
