@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Text;
 using ManageabilityStack;
 using Tests;
 using Xunit;
@@ -75,6 +77,30 @@ namespace LibraryTests
             AuditPolicyType[] policy;
             Assert.Equal(AmtCallStatus.SUCCESS, info.GetAuditPolicy(out policy));
             Assert.Equal(3, policy.Length);
+        }
+    }
+
+    /// <summary>The packed audit record: fields by initiator, padded IPv4 console addresses, extended data.</summary>
+    public class AuditRecordTests
+    {
+        [Fact]
+        public void KerberosRecordIsParsed()
+        {
+            List<byte> buf = new List<byte> { 0x00, 0x11, 0x00, 0x02, 0x01 };     // remote control, event 2, Kerberos
+            buf.AddRange(new byte[] { 0x15, 0xCD, 0x5B, 0x07, 3 });                // user in domain, domain length
+            buf.AddRange(Encoding.UTF8.GetBytes("LAB"));
+            buf.AddRange(new byte[] { 0x4A, 0x23, 0xC2, 0xC0, 0, 15 });            // 2009-06-01 12:00 UTC, IPv4 console, address length
+            buf.AddRange(Encoding.UTF8.GetBytes("010.000.000.005"));
+            buf.AddRange(new byte[] { 2, 0xAA, 0xBB });                           // extended data
+            AmtGeneralInfo.AmtAuditLogRecord r = new AmtGeneralInfo.AmtAuditLogRecord(buf.ToArray());
+            Assert.Equal(AmtAuditLog.AmtAuditApplicationName.RemoteControl, r.AuditAppID);
+            Assert.Equal(17002, (int)r.EventID);
+            Assert.Equal(AmtGeneralInfo.AmtAuditlogInitiator.Kerberos, r.Initiator);
+            Assert.Equal("LAB", r.KerberosDomain);
+            Assert.Equal(new DateTime(2009, 6, 1, 12, 0, 0), r.TimeStamp);
+            Assert.Equal("10.0.0.5", r.Address);
+            Assert.Equal(new byte[] { 0xAA, 0xBB }, r.ExtendedData);
+            Assert.ThrowsAny<Exception>(() => new AmtGeneralInfo.AmtAuditLogRecord(buf.Take(20).ToArray()));
         }
     }
 }

@@ -63,6 +63,24 @@ namespace LibraryTests
         }
 
         [Fact]
+        public void OnlyASuccessfulPostureReadIsCached()
+        {
+            AmtNetworkAccessControl eac = new AmtNetworkAccessControl(system, Soap(new EndpointAccessControlService(system.HostName + ":" + system.Port)));
+            byte[] posture, hash;
+            device.Server.Device.Settings["EacEnabled"] = "false";
+            Assert.Equal(AmtCallStatus.NOT_PERMITTED, eac.GetPosture(out posture, out hash));
+            Assert.Null(posture);
+            device.Server.Device.Settings["EacEnabled"] = "true";
+            Assert.Equal(AmtCallStatus.SUCCESS, eac.GetPosture(out posture, out hash));
+            device.Server.Device.Settings["EacEnabled"] = "false";
+            byte[] cached, cachedHash;
+            Assert.Equal(AmtCallStatus.SUCCESS, eac.GetPosture(out cached, out cachedHash));
+            Assert.Same(posture, cached);
+            eac.ClearCache();
+            Assert.Equal(AmtCallStatus.NOT_PERMITTED, eac.GetPosture(out cached, out cachedHash));
+        }
+
+        [Fact]
         public void SecuritySettingsSnapshotIsRead()
         {
             system.AmtRev = 6;   // as discovery finds it; with no revision the interfaces are a constant
