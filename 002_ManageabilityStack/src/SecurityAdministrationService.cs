@@ -700,6 +700,25 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
         TlsOptions = ((TlsOptionsType[])(results[1]));
         return ((uint)(results[0]));
     }
+    
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://schemas.intel.com/platform/client/SecurityAdministration/2004/01/" +
+        "EnumerateTrustedRootCertificates", RequestNamespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01", ResponseNamespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [return: System.Xml.Serialization.XmlElementAttribute("StatusCode")]
+    public uint EnumerateTrustedRootCertificates([System.Xml.Serialization.XmlElementAttribute("CertHandle")] out uint[] CertHandle) {
+        object[] results = this.Invoke("EnumerateTrustedRootCertificates", new object[0]);
+        CertHandle = ((uint[])(results[1]));
+        return ((uint)(results[0]));
+    }
+    
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://schemas.intel.com/platform/client/SecurityAdministration/2004/01/" +
+        "GetTrustedRootCertificate", RequestNamespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01", ResponseNamespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [return: System.Xml.Serialization.XmlElementAttribute("StatusCode")]
+    public uint GetTrustedRootCertificate(uint CertHandle, out CertificateType1 Certificate) {
+        object[] results = this.Invoke("GetTrustedRootCertificate", new object[] {
+                    CertHandle});
+        Certificate = ((CertificateType1)(results[1]));
+        return ((uint)(results[0]));
+    }
 }
 
 public partial class SecurityAdministrationService : System.Web.Services.Protocols.SoapHttpClientProtocol

@@ -597,6 +597,13 @@ namespace AmtDevice
                 if (p == null) return INVALID_PARAMETER;
                 c.Set("PolicyDescriptor", p["Description"]); return 0;
             },
+            ["SA.Roots"] = (d, c) =>
+            {
+                List<Inst> roots = d.Of("AMT_PublicKeyCertificate").Where(x => x.B("TrustedRootCertficate") && (c.In("CertHandle") == null || x["_Handle"] == c.In("CertHandle"))).ToList();
+                if (c.In("CertHandle") != null && roots.Count == 0) return INVALID_HANDLE;
+                foreach (Inst r in roots) { c.Set("CertHandle", r["_Handle"]); c.Set("X509cert", r["X509Certificate"]); }
+                return 0;
+            },
             ["SA.UserAcls"] = (d, c) =>
             {
                 uint[] h = d.Handles("UserAcl");

@@ -129,6 +129,8 @@ namespace AmtDevice
             ["GetPowerPackage"] = new[] { "SA.PowerPackage", "PolicyDescriptor" },
             ["EnumerateUserAclEntries"] = new[] { "SA.UserAcls", "TotalCount,HandleCount=#Handles,Handles[Handle]" },
             ["GetUserAclEntry"] = new[] { "SA.UserAcl", "Entry{Username,Realms[Realm]}" },
+            ["EnumerateTrustedRootCertificates"] = new[] { "SA.Roots", "CertHandle" },
+            ["GetTrustedRootCertificate"] = new[] { "SA.Roots", "Certificate{X509cert}" },
             // AgentWatchdogLocal
             ["AgentWatchdogRegister"] = new[] { "WD.Register", "SessionSequenceNumber=SequenceNumber,AgentHeartbeatTime" },
             ["AgentWatchdogHeartbeat"] = new[] { "WD.Heartbeat", "" },

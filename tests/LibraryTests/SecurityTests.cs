@@ -106,5 +106,26 @@ namespace LibraryTests
             Assert.Equal((int)PowerStateType.PowerStateS0, settings.ActiveStateAC);
             Assert.Equal(-1, settings.WakeOnNetAccessThresholdAC);
         }
+
+        [Fact]
+        public void SnapshotOfASoapOnlySystem()
+        {
+            AmtSystem soap = new AmtSystem(SecurityDevice.Address, SecurityDevice.Port, StandIn.User, StandIn.Password, true, false);
+            soap.WsManSupport = false;
+            soap.Connect();
+            for (int i = 0; i < 200 && soap.State == AmtSystemObjState.Connecting; i++) System.Threading.Thread.Sleep(50);
+            try
+            {
+                Assert.Null(soap.WsMan);
+                AmtSecuritySettings settings = new AmtSecuritySettings(soap.SecurityAdmin, null);
+                Assert.Equal("Digest:AmtDevice", settings.DigestRealm);
+                Assert.Equal("CN=HiLab Test Root", settings.TrustedRootCertificates.Single().Subject);
+                Assert.Equal(AmtSecurityAdmin.ProvisioningMode.Admin, settings.ProvisioningMode);
+            }
+            finally
+            {
+                soap.Dispose();
+            }
+        }
     }
 }

@@ -184,22 +184,31 @@ namespace ManageabilityStack
             return certs;
         }
 
-        /// <summary>The trusted root certificates of the certificate store (WS-Management only).</summary>
         public X509Certificate2[] GetTrustedRootCertificates()
         {
-            if (system.WsMan == null) return null;
             List<X509Certificate2> roots = new List<X509Certificate2>();
-            try
+            if (system.WsMan != null)
             {
-                foreach (AMT_PublicKeyCertificate cert in AMT_PublicKeyCertificate.Enumerate(system.WsMan.Client))
+                try
                 {
-                    if (cert.TrustedRootCertficate && cert.X509Certificate != null) roots.Add(new X509Certificate2(cert.X509Certificate));
+                    foreach (AMT_PublicKeyCertificate cert in AMT_PublicKeyCertificate.Enumerate(system.WsMan.Client))
+                    {
+                        if (cert.TrustedRootCertficate && cert.X509Certificate != null) roots.Add(new X509Certificate2(cert.X509Certificate));
+                    }
+                    return roots.ToArray();
+                }
+                catch (Exception e)
+                {
+                    system.WsMan.WsmanException(e);
+                    roots.Clear();
                 }
             }
-            catch (Exception e)
+            uint[] handles;
+            if (service.EnumerateTrustedRootCertificates(out handles) != (uint)AmtCallStatus.SUCCESS) return null;
+            foreach (uint handle in handles ?? new uint[0])
             {
-                system.WsMan.WsmanException(e);
-                return null;
+                CertificateType1 cert;
+                if (service.GetTrustedRootCertificate(handle, out cert) == (uint)AmtCallStatus.SUCCESS) roots.Add(new X509Certificate2(cert.X509cert));
             }
             return roots.ToArray();
         }
