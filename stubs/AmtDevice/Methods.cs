@@ -1,6 +1,6 @@
 // A plain stand-in for an AMT device, so the project's code can run here. This file holds the methods the
 // device carries out, one entry per method: WS-Management methods are named Class.Method (public AMT/DMTF
-// schema names); the entries with a short prefix (EM, GI, RA, WD, EAC, RC) serve only the SOAP services.
+// schema names); the entries with a short prefix (EM, GI, RA, WD, EAC, RC, SA) serve only the SOAP services.
 using System;
 using System.Collections.Generic;
 using System.Linq;
