@@ -93,5 +93,37 @@ namespace ManageabilityStack
                 return "Unknown";
             }
         }
+
+        /// <summary>A certificate in the device's store: the reference that names it and its handle.</summary>
+        public class AmtStoredCert
+        {
+            public Intel.Manageability.Cim.CimReference Endpoint;
+            public uint Handle;
+        }
+
+        /// <summary>Lists the device's certificate store over WS-Management; the handle is the number that ends each InstanceID.</summary>
+        public AmtCallStatus CertStoreGetCertificates(out AmtStoredCert[] certs)
+        {
+            certs = null;
+            if (system.WsMan == null) return AmtCallStatus.NO_WSMAN;
+            try
+            {
+                Collection<AMT_PublicKeyCertificate> found = AMT_PublicKeyCertificate.Enumerate(system.WsMan.Client);
+                certs = new AmtStoredCert[found.Count];
+                for (int i = 0; i < found.Count; i++)
+                {
+                    string id = found[i].InstanceID;
+                    certs[i] = new AmtStoredCert();
+                    certs[i].Endpoint = found[i].Reference;
+                    certs[i].Handle = uint.Parse(id.Substring(id.LastIndexOfAny(new char[] { ' ', ':' }) + 1));
+                }
+                return AmtCallStatus.SUCCESS;
+            }
+            catch (Exception e)
+            {
+                system.WsMan.WsmanException(e);
+                return AmtCallStatus.FAILED_WEB_CALL;
+            }
+        }
     }
 }

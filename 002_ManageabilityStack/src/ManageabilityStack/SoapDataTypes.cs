@@ -563,6 +563,8 @@ namespace ManageabilityStack {
         
         private uint attrTypeField;
         
+        private Intel.Manageability.Storage.StorageAllocSnrpEntryType storageAllocSnrpEntryField;
+        
         private bool isPartnerField;
         
         private uint totalAllocationSizeField;
@@ -574,6 +576,16 @@ namespace ManageabilityStack {
             }
             set {
                 this.attrTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Intel.Manageability.Storage.StorageAllocSnrpEntryType StorageAllocSnrpEntry {
+            get {
+                return this.storageAllocSnrpEntryField;
+            }
+            set {
+                this.storageAllocSnrpEntryField = value;
             }
         }
         
@@ -608,6 +620,8 @@ namespace ManageabilityStack {
         
         private uint attrTypeField;
         
+        private Intel.Manageability.Storage.StorageSnrpApplicationAttributeType applicationAttrField;
+        
         private uint currentAllocationSizeField;
         
         private bool activeSessionField;
@@ -621,6 +635,16 @@ namespace ManageabilityStack {
             }
             set {
                 this.attrTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Intel.Manageability.Storage.StorageSnrpApplicationAttributeType ApplicationAttr {
+            get {
+                return this.applicationAttrField;
+            }
+            set {
+                this.applicationAttrField = value;
             }
         }
         

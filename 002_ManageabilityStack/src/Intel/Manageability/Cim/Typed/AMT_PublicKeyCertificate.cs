@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using Intel.Manageability.WSManagement;
 
 namespace Intel.Manageability.Cim.Typed
@@ -12,5 +13,6 @@ namespace Intel.Manageability.Cim.Typed
         public CimReference Reference { get { return Ref(); } }
 
         public void Get(CimReference reference) { Read(reference); }
+        public static Collection<AMT_PublicKeyCertificate> Enumerate(WsManClient client) { return EnumerateAll<AMT_PublicKeyCertificate>(client); }
     }
 }
