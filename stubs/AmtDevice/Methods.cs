@@ -515,6 +515,47 @@ namespace AmtDevice
                 e["TotalAllocationSize"] = c.In("NewAllocationSize"); return 0;
             },
             ["AMT_ThirdPartyDataStorageAdministrationService.RemoveStorageFpaclEntry"] = (d, c) => d.Remove("StorageFpacl", c.U("Handle")),
+            // Third-party data storage sessions: an application with an FPACL entry registers, then allocates blocks within it.
+            ["AMT_ThirdPartyDataStorageService.RegisterApplication"] = (d, c) =>
+            {
+                Inst f = d.Of("StorageFpacl").FirstOrDefault(e => e["VendorName"] == c.In("VendorName") && e["ApplicationName"] == c.In("ApplicationName"));
+                if (f == null) return NOT_PERMITTED;
+                Inst a = d.Of("StorageApplication").FirstOrDefault(x => new[] { "VendorName", "ApplicationName", "EnterpriseName" }.All(n => x[n] == c.In(n)));
+                if (a == null)
+                {
+                    a = d.Add(new Inst("StorageApplication"));
+                    a["_Handle"] = d.NextHandle().ToString(); a["AttrType"] = f["AttrType"]; a["UUID"] = new Guid(Convert.FromBase64String(c.In("CallerUUID"))).ToString();
+                    Set(a, c, "VendorName", "ApplicationName", "EnterpriseName"); a["CurrentAllocationSize"] = "0"; a["Partner"] = f["IsPartner"];
+                }
+                a["ActiveSession"] = "true";
+                Inst s = d.Add(new Inst("StorageSession"));
+                s["_Handle"] = d.NextHandle().ToString(); s["_App"] = a["_Handle"];
+                c.Set("SessionHandle", s["_Handle"]); return 0;
+            },
+            ["AMT_ThirdPartyDataStorageService.UnregisterApplication"] = (d, c) => d.InSession(c, s =>
+            {
+                Inst a = d.ByHandle("StorageApplication", s.U("_App"));
+                if (a != null) a["ActiveSession"] = "false";
+                return d.Remove("StorageSession", s.U("_Handle"));
+            }),
+            ["AMT_ThirdPartyDataStorageService.GetCurrentApplicationHandle"] = (d, c) => d.InSession(c, s => { c.Set("ApplicationHandle", s["_App"]); return 0; }),
+            ["AMT_ThirdPartyDataStorageService.GetRegisteredApplications"] = (d, c) => d.InSession(c, s => Methods[TPDS + "AdminGetRegisteredApplications"](d, c)),
+            ["AMT_ThirdPartyDataStorageService.GetApplicationAttributes"] = (d, c) => d.InSession(c, s => Methods[TPDS + "AdminGetApplicationAttributes"](d, c)),
+            ["AMT_ThirdPartyDataStorageService.GetAllocatedBlocks"] = (d, c) => d.InSession(c, s =>
+            {
+                c.Set("BlockHandles", d.Of("StorageBlock").Where(b => b["_App"] == c.In("BlockOwnerApplication")).Select(b => b["_Handle"]).ToArray()); return 0;
+            }),
+            ["AMT_ThirdPartyDataStorageService.AllocateBlock"] = (d, c) => d.InSession(c, s =>
+            {
+                Inst a = d.ByHandle("StorageApplication", s.U("_App"));
+                Inst f = d.Of("StorageFpacl").FirstOrDefault(e => e["VendorName"] == a["VendorName"] && e["ApplicationName"] == a["ApplicationName"]);
+                uint size = a.U("CurrentAllocationSize") + c.U("BytesRequested");
+                if (f == null || size > f.U("TotalAllocationSize")) return MAX_LIMIT;
+                Inst b = d.Add(new Inst("StorageBlock"));
+                b["_Handle"] = d.NextHandle().ToString(); b["_App"] = a["_Handle"]; b["BlockName"] = c.In("BlockName"); b["BlockSize"] = c.In("BytesRequested");
+                a["CurrentAllocationSize"] = size.ToString();
+                c.Set("BlockHandle", b["_Handle"]); return 0;
+            }),
             // General information (SOAP)
             ["GI.CoreVersion"] = (d, c) => { c.Set("Version", d.Version("Core")); return 0; },
             ["GI.CodeVersions"] = (d, c) =>
@@ -575,6 +616,13 @@ namespace AmtDevice
             ["EAC.GetSigner"] = (d, c) => { c.Set("SignCertificateHandle", d.Settings["PostureSigner"]); return 0; },
             ["EAC.SetSigner"] = (d, c) => { d.Settings["PostureSigner"] = c.In("SignCertificateHandle"); return 0; },
         };
+
+        /// <summary>Runs a storage call in the session its SessionHandle names.</summary>
+        uint InSession(Call c, Func<Inst, uint> then)
+        {
+            Inst s = ByHandle("StorageSession", c.U("SessionHandle"));
+            return s == null ? INVALID_HANDLE : then(s);
+        }
 
         uint Remove(string cls, uint handle)
         {

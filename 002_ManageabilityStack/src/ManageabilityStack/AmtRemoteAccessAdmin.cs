@@ -1075,10 +1075,9 @@ namespace ManageabilityStack
                     {
                         return ret;
                     }
-                    // Marks source 0 as not cached, so the next read of it queries the firmware
-                    // again. Source 1 keeps its cached flag but not its cached value, so a later
-                    // read of source 1 can return the value from before this change.
-                    UserInitiatedInterfaceConfigurationCacheSet = new bool[] { false, true };
+                    // Marks both sources as not cached, so the next read of either queries the
+                    // firmware again.
+                    UserInitiatedInterfaceConfigurationCacheSet = new bool[2];
                     return ret;
                 }
                 catch (Exception e)
