@@ -724,6 +724,8 @@ namespace ManageabilityStack {
         
         private uint attrTypeField;
         
+        private Intel.Manageability.Storage.StorageAllocSnrpEntryType storageAllocSnrpEntryField;
+        
         private bool isPartnerField;
         
         private uint totalAllocationSizeField;
@@ -735,6 +737,16 @@ namespace ManageabilityStack {
             }
             set {
                 this.attrTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Intel.Manageability.Storage.StorageAllocSnrpEntryType StorageAllocSnrpEntry {
+            get {
+                return this.storageAllocSnrpEntryField;
+            }
+            set {
+                this.storageAllocSnrpEntryField = value;
             }
         }
         
@@ -769,6 +781,8 @@ namespace ManageabilityStack {
         
         private uint attrTypeField;
         
+        private Intel.Manageability.Storage.StorageSnrpApplicationAttributeType applicationAttrField;
+        
         private uint currentAllocationSizeField;
         
         private bool activeSessionField;
@@ -782,6 +796,16 @@ namespace ManageabilityStack {
             }
             set {
                 this.attrTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Intel.Manageability.Storage.StorageSnrpApplicationAttributeType ApplicationAttr {
+            get {
+                return this.applicationAttrField;
+            }
+            set {
+                this.applicationAttrField = value;
             }
         }
         
