@@ -139,7 +139,9 @@ namespace AmtDevice
                 Console.Error.WriteLine("usage: AmtDevice <address> <user> <password> [dataFile] [port]");
                 return 1;
             }
-            string data = args.Length > 3 ? args[3] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device1.txt");
+            // A data file not found as given is looked for beside the exe, where the build puts device1.txt and device2.txt.
+            string data = args.Length > 3 ? args[3] : "device1.txt";
+            if (!File.Exists(data)) data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, data);
             int port = args.Length > 4 ? int.Parse(args[4]) : 16992;
             DeviceServer server = new DeviceServer(args[0], port, args[1], args[2], data);
             server.Start();
