@@ -174,13 +174,16 @@ namespace ProgramTests
         public void FoundDeviceIsAdded()
         {
             MainForm form = Desk.Open();
+            // The group is clicked twice, as users do: the panel is set up again.
+            Desk.Press(form, form.treeView.Nodes[0]);
             Desk.Press(form, form.treeView.Nodes[0]);
             DiscoveryPanel panel = Desk.Panel<DiscoveryPanel>(form);
             Desk.Find<TextBox>(panel, "textBoxDiscoveryStartAddr").Text = "127.0.0.41";
             Desk.Find<TextBox>(panel, "textBoxDiscoveryEndAddr").Text = "127.0.0.41";
             Desk.Find<Button>(panel, "btnStartDiscover").PerformClick();
             ListView list = Desk.Find<ListView>(panel, "listViewDiscovery");
-            Assert.True(Desk.Until(() => list.Items.Count == 1 && Desk.Find<Button>(panel, "btnStartDiscover").Text == "Start"));
+            Assert.True(Desk.Until(() => Desk.Find<Button>(panel, "btnStartDiscover").Text == "Start"));
+            Assert.Single(list.Items);
             Assert.StartsWith("127.0.0.41 - AMT", list.Items[0].Text);
 
             list.Items[0].Selected = true;
@@ -236,6 +239,18 @@ namespace ProgramTests
             Button button = Desk.Find<Button>(Desk.Panel<ConnectionPanel>(form), "btnConnect");
             Assert.True(Desk.Until(() => button.Text == "Connect"));
             form.Dispose();
+        }
+    }
+
+    public class GroupManageTests : Desk
+    {
+        [Fact]
+        public void NoGroupLeftShowsEmptyLists()
+        {
+            MainForm form = Desk.Open();
+            form.treeView.Nodes.Clear();
+            Desk.Call(form, "btnGroupManage_Click");
+            Assert.Empty(Desk.Find<ListView>(Desk.Panel<GroupManagePanel>(form), "listViewGroup1").Items);
         }
     }
 
@@ -324,6 +339,19 @@ namespace ProgramTests
             // A job that does not repeat is switched off once it fired, and that is saved.
             Assert.True(Desk.Until(() => !(bool)((ArrayList)((ArrayList)((ArrayList)system.Tag)[1])[0])[0], 5));
             form.Dispose();
+        }
+
+        [Fact]
+        public void LeavingThePanelStopsItsJobs()
+        {
+            MainForm form = Desk.Open();
+            devices.Join(form);
+            form.treeView.SelectedNode = form.treeView.Nodes[0].Nodes[0];
+            Desk.Answer(() => Desk.Call(form, "btnSchedule_Click"));
+            SchedulePanel panel = Desk.Panel<SchedulePanel>(form);
+            Assert.True(Desk.Get<Timer>(panel, "refreshTimer").Enabled);
+            Desk.Call(form, "btnDeviceInfo_Click");
+            Assert.False(Desk.Get<Timer>(panel, "refreshTimer").Enabled);
         }
 
         [Fact]

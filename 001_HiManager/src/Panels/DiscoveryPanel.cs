@@ -40,11 +40,11 @@ namespace Hi_Manager.Panels
         public DiscoveryPanel()
         {
             this.InitializeComponent();
+            this.discovery.OnDiscoveryEvent += new AmtDiscovery.AmtDiscoveryEventHandler(AmtDiscoveryEventSink);
         }
         public void Setup(MainForm mainform, Object obj1, Object obj2)
         {
             this.mainform = mainform;
-            this.discovery.OnDiscoveryEvent += new AmtDiscovery.AmtDiscoveryEventHandler(AmtDiscoveryEventSink);
             // The defaults apply only when no range was saved by Cleanup in an earlier session.
             this.textBoxDiscoveryStartAddr.Text = (string)Application.UserAppDataRegistry.GetValue("DiscoveryStartAddr", "192.168.1.1");
             this.textBoxDiscoveryEndAddr.Text = (string)Application.UserAppDataRegistry.GetValue("DiscoveryEndAddr", "192.168.1.254");

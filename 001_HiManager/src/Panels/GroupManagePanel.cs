@@ -39,8 +39,9 @@ namespace Hi_Manager.Panels
                 comboBoxGroup1.Items.Add(node.Text);
                 comboBoxGroup2.Items.Add(node.Text);
             }
-            // This throws when the tree has no groups. With a single group, both sides show that
+            // With no groups both lists stay empty. With a single group, both sides show that
             // same group and moves are refused.
+            if (mainform.treeView.Nodes.Count == 0) return;
             comboBoxGroup1.SelectedIndex = 0;
             if (mainform.treeView.Nodes.Count > 1)
                 comboBoxGroup2.SelectedIndex = 1;

@@ -95,10 +95,9 @@ namespace Hi_Manager.Panels
 
         public void UpdatePanel()
         {
+            listViewPowerControl.Items.Clear();
             if (selectedGroup.Nodes.Count != 0)
             {
-                listViewPowerControl.Items.Clear();
-
                 foreach (TreeNode item in selectedGroup.Nodes)
                 {
                     // Each node's Tag must be an AmtSystem whose own Tag is an ArrayList with the

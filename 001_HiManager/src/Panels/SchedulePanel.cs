@@ -126,12 +126,12 @@ namespace Hi_Manager.Panels
         }
 
         /// <summary>
-        /// When a terminal form exists, closes and disposes it and drops the machine. After that,
-        /// UpdatePanel returns at once.
+        /// Stops the job timer. When a terminal form exists, closes and disposes it and drops the
+        /// machine. After that, UpdatePanel returns at once.
         /// </summary>
         public void Cleanup()
         {
-            
+            this.refreshTimer.Enabled = false;
             if (computer != null && computer.ControlForm != null)
             {
                 ((TerminalForm)computer.ControlForm).Close();
@@ -170,10 +170,10 @@ namespace Hi_Manager.Panels
             }
 
             //Chose group view by desktop
-            if (mainform.treeView.SelectedNode.Parent != null)
+            if (mainform.treeView.SelectedNode != null && mainform.treeView.SelectedNode.Parent != null)
             {
-                // Needs a selected tree node. A selected machine shows its parent group, and a
-                // top-level selection falls back to the first group.
+                // A selected machine shows its parent group; a selected group, or none, falls back
+                // to the first group.
                 comboBoxGroup.SelectedIndex = mainform.treeView.SelectedNode.Parent.Index;
                 comboBoxGroup_SelectedIndexChanged(null, null);
             }
@@ -886,7 +886,7 @@ namespace Hi_Manager.Panels
                     // loop, and members after it in the tree get no command.
                     if ((computer_child == null) || (computer_child.State != AmtSystemObjState.Resolved) || (computer_child.Remote == null))
                         return;
-                    ((TerminalForm)computer_child.ControlForm).StopSerial();
+                    ((TerminalForm)computer_child.ControlForm)?.StopSerial();
                     System.Threading.Thread.Sleep(100);
                     computer_child.Remote.SendRemoteControl(0x11, 0x157, 0x00, 0, 0, 0x00);
                 }
@@ -908,7 +908,7 @@ namespace Hi_Manager.Panels
 
                     if (computer_child.RedirectorWrapper.RedirectActive == true)
                         computer_child.RedirectorWrapper.StopRedirect();
-                    ((TerminalForm)computer_child.ControlForm).StopSerial();
+                    ((TerminalForm)computer_child.ControlForm)?.StopSerial();
                     System.Threading.Thread.Sleep(100);
                     computer_child.Remote.SendRemoteControl(0x12, 0x157, 0x00, 0, 0, 0x00);
                 }
