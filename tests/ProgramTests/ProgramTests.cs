@@ -254,6 +254,24 @@ namespace ProgramTests
         }
     }
 
+    public class PowerListTests : Desk
+    {
+        [Fact]
+        public void EmptyGroupShowsNoRowsOfTheGroupBefore()
+        {
+            MainForm form = Desk.Open();
+            form.AddComputer(new AmtSystem("127.0.0.49", 16992, "admin", null, false, false), form.treeView.Nodes[0]);
+            form.treeView.Nodes.Add(new TreeNode("Empty", 0, 0));
+            form.treeView.SelectedNode = form.treeView.Nodes[0];
+            Desk.Call(form, "btnPowerControl_Click");
+            ListView list = Desk.Find<ListView>(Desk.Panel<PowerControlPanel>(form), "listViewPowerControl");
+            Assert.Equal("Idle", list.Items[0].SubItems[2].Text);
+            form.treeView.SelectedNode = form.treeView.Nodes[1];
+            Desk.Call(form, "btnPowerControl_Click");
+            Assert.Empty(list.Items);
+        }
+    }
+
     public class PowerControlTests : Desk, IClassFixture<PowerDevices>
     {
         readonly PowerDevices devices;
