@@ -46,7 +46,7 @@ namespace ProgramTests
     public class ConnectionDevices : Devices { public ConnectionDevices() : base("127.0.0.42") { } }
     public class PowerDevices : Devices { public PowerDevices() : base("127.0.0.43", "127.0.0.44") { } }
     public class EventDevices : Devices { public EventDevices() : base("127.0.0.45") { } }
-    public class ScheduleDevices : Devices { public ScheduleDevices() : base("127.0.0.46") { } }
+    public class ScheduleDevices : Devices { public ScheduleDevices() : base("127.0.0.46", "127.0.0.49") { } }
     public class InformationDevices : Devices { public InformationDevices() : base("127.0.0.47") { } }
     public class IdentityDevices : Devices { public IdentityDevices() : base("127.0.0.48") { } }
 
@@ -73,7 +73,7 @@ namespace ProgramTests
             MainForm form = Desk.Open();
             AddGroup(form, "Lab");
             AddDevice(form, form.treeView.Nodes[1], "Bench", "127.0.0.40", true);
-            AddDevice(form, form.treeView.Nodes[1], "Spare", "127.0.0.49", false);
+            AddDevice(form, form.treeView.Nodes[1], "Spare", "127.0.0.40", false);
             AmtSystem bench = (AmtSystem)form.treeView.Nodes[1].Nodes[0].Tag;
             DateTime at = new DateTime(2030, 5, 6, 7, 8, 0);
             ((ArrayList)bench.Tag)[1] = new ArrayList { new ArrayList { true, 1, at, 2 } };
@@ -94,7 +94,7 @@ namespace ProgramTests
             Assert.Equal(new object[] { true, 1, at, 2 }, job.ToArray());
             Assert.Equal(5, ((ArrayList)((ArrayList)((ArrayList)restored.Tag)[2])[0])[3]);
             // A password not to be remembered is not stored.
-            Assert.Equal("127.0.0.49", ((AmtSystem)devices[1].Tag).HostName);
+            Assert.Equal("127.0.0.40", ((AmtSystem)devices[1].Tag).HostName);
             Assert.Null(((AmtSystem)devices[1].Tag).Password);
             again.Dispose();
         }
@@ -260,7 +260,7 @@ namespace ProgramTests
         public void EmptyGroupShowsNoRowsOfTheGroupBefore()
         {
             MainForm form = Desk.Open();
-            form.AddComputer(new AmtSystem("127.0.0.49", 16992, "admin", null, false, false), form.treeView.Nodes[0]);
+            form.AddComputer(new AmtSystem("127.0.0.40", 16992, "admin", null, false, false), form.treeView.Nodes[0]);
             form.treeView.Nodes.Add(new TreeNode("Empty", 0, 0));
             form.treeView.SelectedNode = form.treeView.Nodes[0];
             Desk.Call(form, "btnPowerControl_Click");
@@ -357,6 +357,30 @@ namespace ProgramTests
             // A job that does not repeat is switched off once it fired, and that is saved.
             Assert.True(Desk.Until(() => !(bool)((ArrayList)((ArrayList)((ArrayList)system.Tag)[1])[0])[0], 5));
             form.Dispose();
+        }
+
+        [Fact]
+        public void GroupJobPowersEveryMemberOn()
+        {
+            MainForm form = Desk.Open();
+            AmtSystem first = devices.Join(form, 0), second = devices.Join(form, 1);
+            devices.Device(0).One("CIM_AssociatedPowerManagementService")["PowerState"] = "8";
+            devices.Device(1).One("CIM_AssociatedPowerManagementService")["PowerState"] = "8";
+            Desk.Until(() => DateTime.Now.Second < 50, 15);
+            form.treeView.SelectedNode = form.treeView.Nodes[0].Nodes[0];
+            Desk.Answer(() => Desk.Call(form, "btnSchedule_Click"));
+            SchedulePanel panel = Desk.Panel<SchedulePanel>(form);
+            DateTime device;
+            first.NetworkTime.GetLowAccuracyTimeSynch(out device);
+            Desk.Find<TabControl>(panel, "tabControlSchedule").SelectedIndex = 0;
+            Desk.Find<CheckBox>(panel, "groupEnableCheck0").Checked = true;
+            Desk.Find<DateTimePicker>(panel, "groupTimepicker0").Value = device;
+            Desk.Find<ComboBox>(panel, "groupPowerCombo0").SelectedIndex = 0;
+            Desk.Answer(() => Desk.Find<Button>(panel, "btnGroupApply").PerformClick(), result: DialogResult.Yes);
+            Assert.Equal(device, ((ArrayList)((ArrayList)((ArrayList)second.Tag)[2])[0])[2]);
+            // Only the panel's own device has a terminal form; the other member is powered on too.
+            Assert.True(Desk.Until(() => devices.Device(1).One("CIM_AssociatedPowerManagementService")["PowerState"] == "2", 10));
+            Assert.Equal("2", devices.Device(0).One("CIM_AssociatedPowerManagementService")["PowerState"]);
         }
 
         [Fact]
