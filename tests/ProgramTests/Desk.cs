@@ -19,7 +19,16 @@ namespace ProgramTests
         public static void ClearSettings()
         {
             string name = Application.UserAppDataRegistry.Name;
-            Registry.CurrentUser.DeleteSubKeyTree(name.Substring(name.IndexOf('\\') + 1), false);
+            name = name.Substring(name.IndexOf('\\') + 1);
+            Registry.CurrentUser.DeleteSubKeyTree(name, false);
+            // The company and product keys made for it go too, when nothing else is kept there.
+            for (int cut = name.LastIndexOf('\\'); cut > "Software".Length; cut = name.LastIndexOf('\\'))
+            {
+                name = name.Substring(0, cut);
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(name))
+                    if (key == null || key.SubKeyCount > 0 || key.ValueCount > 0) return;
+                Registry.CurrentUser.DeleteSubKey(name, false);
+            }
         }
 
         /// <summary>A new main window, shown. Without the identity check its refresh timer is stopped.</summary>
