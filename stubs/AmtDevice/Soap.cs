@@ -7,7 +7,7 @@
 //   Name=Src / Name=#Src the outputs named Src / their count, under another name
 //   Name{...}            a structure;   Name*{...} one structure per value of its first member
 //   Name[Item]           a wrapped array of Item elements;   $Src{...} a structure named by the output Src
-// Operations not in the table get a plain status answer.
+// Operations not in the table are answered with status 1 (internal error): the stand-in does not carry them out.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -150,7 +150,7 @@ namespace AmtDevice
             uint rv = 0;
             lock (this)
             {
-                if (spec == null) { }
+                if (spec == null) rv = 1;
                 else if (spec[0].StartsWith("set:"))
                 {
                     string[] p = spec[0].Substring(4).Split('.');
