@@ -7,6 +7,7 @@ using Intel.Manageability;
 using Intel.Manageability.Cim;
 using Intel.Manageability.Cim.Typed;
 using Intel.Manageability.WSManagement;
+using Tests;
 using Xunit;
 
 namespace ClientTests
@@ -16,23 +17,12 @@ namespace ClientTests
     {
         public const string Address = "127.0.0.2";
         public const int Port = 16996;
-        const string User = "admin";
-        public const string Password = "Client-Test-1";
-        public readonly string DataFile;
-        readonly AmtDevice.DeviceServer server;
+        public readonly string DataFile = StandIn.DataFile("device1.txt");
+        readonly AmtDevice.DeviceServer server = StandIn.Start(Address, Port);
 
-        public DeviceFixture()
+        public WsManClient Client(string password = StandIn.Password)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs/AmtDevice/device1.txt"))) dir = Path.GetDirectoryName(dir);
-            DataFile = Path.Combine(dir, "stubs/AmtDevice/device1.txt");
-            server = new AmtDevice.DeviceServer(Address, Port, User, Password, DataFile);
-            server.Start();
-        }
-
-        public WsManClient Client(string password = Password)
-        {
-            return new WsManClient(new ConnectionInfo(Address, Port, User, password, false, null, ConnectionInfo.AuthMethod.Digest, null, null));
+            return new WsManClient(new ConnectionInfo(Address, Port, StandIn.User, password, false, null, ConnectionInfo.AuthMethod.Digest, null, null));
         }
 
         public void Dispose()

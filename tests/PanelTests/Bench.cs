@@ -22,13 +22,8 @@ namespace PanelTests
 
         protected Bench(string address)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs/AmtDevice/device1.txt"))) dir = Path.GetDirectoryName(dir);
-            server = new DeviceServer(address, 16992, "admin", "Panel-Test-1", Path.Combine(dir, "stubs/AmtDevice/device1.txt"));
-            server.Start();
-            Computer = new AmtSystem(address, 16992, "admin", "Panel-Test-1", false, false);
-            Computer.Connect();
-            for (int i = 0; i < 300 && Computer.State != AmtSystemObjState.Connected; i++) Thread.Sleep(100);
+            server = Tests.StandIn.Start(address, 16992);
+            Computer = Tests.StandIn.Connect(address, 16992);
             if (Computer.State != AmtSystemObjState.Connected) throw new InvalidOperationException("the device stand-in did not connect");
         }
 
