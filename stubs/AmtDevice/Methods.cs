@@ -154,7 +154,8 @@ namespace AmtDevice
             {
                 int start = (int)c.U("IterationIdentifier") - 1, max = (int)c.U("MaxReadRecords");
                 if (start < 0 || start > d.Events.Count) return INVALID_PARAMETER;
-                if (max == 0 || max > 390) max = 390;
+                int capacity = (int)d.One("AMT_MessageLog").U("MaxNumberOfRecords");
+                if (max == 0 || max > capacity) max = capacity;
                 List<byte[]> recs = d.Events.Skip(start).Take(max).ToList();
                 c.Set("IterationIdentifier", (start + recs.Count + 1).ToString());
                 c.Set("NoMoreRecords", start + recs.Count >= d.Events.Count);
@@ -178,7 +179,7 @@ namespace AmtDevice
             ["EM.Freeze"] = (d, c) => { d.Frozen = c.In("NewState") == "true"; return 0; },
             ["EM.Status"] = (d, c) =>
             {
-                c.Set("NumberOfFreeRecords", 390 - d.Events.Count); c.Set("NumberOfRecords", d.Events.Count);
+                c.Set("NumberOfFreeRecords", d.One("AMT_MessageLog").U("MaxNumberOfRecords") - d.Events.Count); c.Set("NumberOfRecords", d.Events.Count);
                 c.Set("Time", d.Now); c.Set("IsFrozen", d.Frozen); return 0;
             },
             ["EM.SetClock"] = (d, c) => { d.Now = c.U("CurrentTime"); return 0; },
@@ -580,7 +581,8 @@ namespace AmtDevice
                 c.Set("ProvisioningMode", s["ProvisioningMode"]);
                 c.Set("ProvisioningState", new[] { "ProvisioningStatePre", "ProvisioningStateIn", "ProvisioningStatePost" }[s.U("ProvisioningState")]);
                 c.Set("EnterpriseMode", s.U("ProvisioningMode") == 1);
-                c.Set("TlsEnabled", false); c.Set("HwCryptoEnabled", true); c.Set("FWUpdateEnabled", true); c.Set("LinkIsUp", true);
+                c.Set("TlsEnabled", (d.Settings["TlsNetwork"] ?? "NoAuth") != "NoAuth"); c.Set("HwCryptoEnabled", d.Settings.B("HwCryptoEnabled"));
+                c.Set("FWUpdateEnabled", d.Settings.B("FWUpdateEnabled")); c.Set("LinkIsUp", e.B("LinkIsUp"));
                 return 0;
             },
             ["GI.AuditStatus"] = (d, c) =>

@@ -77,6 +77,9 @@ namespace LibraryTests
             Assert.True(arrived.WaitOne(5000));
             Assert.Equal(new Guid(device.Server.Device.Settings["Uuid"]), received.SystemGuid);
             Assert.Equal("System board", received.Event.EntityTypeStr);
+            Assert.Equal(0x22, received.Event.EventSensorType);
+            Assert.Equal(5, received.Event.EventOffset);
+            Assert.Equal(Utils.ClockToDate(BitConverter.ToUInt32(device.Server.Device.Events.Last(), 0)), received.Event.TimeStamp);
 
             Assert.Equal(AmtCallStatus.SUCCESS, events.CancelAlertSubscription(subscription));
             Assert.Empty(events.GetAlertSubscriptions());

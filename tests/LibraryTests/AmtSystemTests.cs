@@ -211,12 +211,12 @@ namespace LibraryTests
             message.AddRange(System.Text.Encoding.ASCII.GetBytes("public"));
             message.Add(0xA4); message.Add((byte)pdu.Count); message.AddRange(pdu);
             message.InsertRange(0, new byte[] { 0x30, (byte)message.Count });
-            AmtAlert alert = new AmtAlert(AmtTrapListener.GetTrapData(message.ToArray()));
+            AmtAlert alert = new AmtAlert(message.ToArray());
             Assert.Equal(258u, alert.SequenceNumber);
             Assert.Equal(0x10, alert.Event.EventSeverity);
             Assert.Equal("System board", alert.Event.EntityTypeStr);
             message[1] = 0x7F;
-            Assert.Throws<ArgumentException>(() => AmtTrapListener.GetTrapData(message.ToArray()));
+            Assert.Throws<ArgumentException>(() => new AmtAlert(message.ToArray()));
         }
     }
 }

@@ -42,6 +42,10 @@ namespace LibraryTests
                 system.SecurityAdmin.GetTrustedFqdnCN();
                 Application.DoEvents();
                 Assert.Equal("GetTrustedFqdnCN - SUCCESS", list.Items[0].SubItems[2].Text);
+                // So do WS-Management calls, with the reply.
+                new Intel.Manageability.Cim.Typed.AMT_WebUIService(system.WsMan.Client).Get();
+                Application.DoEvents();
+                Assert.Contains(list.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == "CallCompleted" && ((AmtDebugForm.LogEventClass)i.Tag).body.Contains("AMT_WebUIService"));
                 form.Close();
                 Assert.Empty(Application.OpenForms.OfType<AmtDebugForm>());
             }

@@ -67,9 +67,10 @@ namespace LibraryTests
             Assert.Equal((uint)device.Server.Device.Audit.Count, status.NumberOfRecords);
             Assert.Equal(new DateTime(2026, 12, 5, 14, 12, 41), status.TimeOfLastRecord.ToUniversalTime());
             Assert.False(status.Disabled || status.Full);
+            device.Server.Device.Audit.InsertRange(0, Enumerable.Repeat(device.Server.Device.Audit[0], 8));   // more than a page of 10
             AmtGeneralInfo.AmtAuditLogRecord[] records;
             Assert.Equal(AmtCallStatus.SUCCESS, info.ReadAuditLog(out records));
-            Assert.Equal(3, records.Length);
+            Assert.Equal(11, records.Length);
             Assert.True(records[0].TimeStamp > records[2].TimeStamp);                  // newest first
             Assert.Equal(AmtAuditLog.AmtAuditApplicationName.SecurityAdmin, records[2].AuditAppID);
             Assert.Equal("admin", records[2].HttpDigestUsername);

@@ -72,18 +72,19 @@ namespace LibraryTests
             Assert.Null(posture);
             device.Server.Device.Settings["EacEnabled"] = "true";
             Assert.Equal(AmtCallStatus.SUCCESS, eac.GetPosture(out posture, out hash));
-            device.Server.Device.Settings["EacEnabled"] = "false";
             byte[] cached, cachedHash;
+            Assert.Equal(AmtCallStatus.SUCCESS, eac.GetPostureHash(out cachedHash));
+            device.Server.Device.Settings["EacEnabled"] = "false";
             Assert.Equal(AmtCallStatus.SUCCESS, eac.GetPosture(out cached, out cachedHash));
             Assert.Same(posture, cached);
             eac.ClearCache();
             Assert.Equal(AmtCallStatus.NOT_PERMITTED, eac.GetPosture(out cached, out cachedHash));
+            Assert.Equal(AmtCallStatus.NOT_PERMITTED, eac.GetPostureHash(out cachedHash));
         }
 
         [Fact]
         public void SecuritySettingsSnapshotIsRead()
         {
-            system.AmtRev = 6;   // as discovery finds it; with no revision the interfaces are a constant
             AmtSecuritySettings settings = new AmtSecuritySettings(system.SecurityAdmin, system.Redirection);
             Assert.Equal(6.2f, settings.CoreVersionDec);
             Assert.True(settings.EnabledInterfaces.WebUI && settings.EnabledInterfaces.SerialOverLAN && settings.EnabledInterfaces.IdeRedirection);

@@ -320,6 +320,10 @@ namespace ProgramTests
             EventPanel panel = Desk.Panel<EventPanel>(form);
             ListView list = Desk.Find<ListView>(panel, "listViewEventLog");
             Assert.True(Desk.Until(() => list.Items.Count == devices.Device().Events.Count && list.Items[0].Text != "Loading..."));
+            // Opened again after the device logged another event, it shows that one too.
+            devices.Device().LogEvent(0x22, 0x6F, 5, 7, 2);
+            Desk.Call(form, "btnEventLog_Click");
+            Assert.True(Desk.Until(() => list.Items.Count == devices.Device().Events.Count && list.Items[0].Text != "Loading..."));
 
             Assert.Equal("Clear Intel AMT event log?", Desk.Answer(() => Desk.Find<Button>(panel, "btnClearEventLog").PerformClick(), result: DialogResult.Yes));
             Assert.Empty(list.Items);
@@ -376,11 +380,15 @@ namespace ProgramTests
             Desk.Find<CheckBox>(panel, "groupEnableCheck0").Checked = true;
             Desk.Find<DateTimePicker>(panel, "groupTimepicker0").Value = device;
             Desk.Find<ComboBox>(panel, "groupPowerCombo0").SelectedIndex = 0;
+            Desk.Find<ComboBox>(panel, "groupRepeatCombo0").SelectedIndex = 0;   // every hour
             Desk.Answer(() => Desk.Find<Button>(panel, "btnGroupApply").PerformClick(), result: DialogResult.Yes);
             Assert.Equal(device, ((ArrayList)((ArrayList)((ArrayList)second.Tag)[2])[0])[2]);
             // Only the panel's own device has a terminal form; the other member is powered on too.
             Assert.True(Desk.Until(() => devices.Device(1).One("CIM_AssociatedPowerManagementService")["PowerState"] == "2", 10));
             Assert.Equal("2", devices.Device(0).One("CIM_AssociatedPowerManagementService")["PowerState"]);
+            // It fires once in its minute: a member switched off again stays off.
+            devices.Device(1).One("CIM_AssociatedPowerManagementService")["PowerState"] = "8";
+            Assert.False(Desk.Until(() => devices.Device(1).One("CIM_AssociatedPowerManagementService")["PowerState"] == "2", 2));
         }
 
         [Fact]
@@ -426,9 +434,14 @@ namespace ProgramTests
             AmtSystem system = devices.Join(form);
             form.treeView.SelectedNode = form.treeView.Nodes[0].Nodes[0];
             Desk.Call(form, "btnDeviceInfo_Click");
-            TextBox text = Desk.Find<TextBox>(Desk.Panel<DeviceInformationPanel>(form), "textBoxDeviceInfo");
+            DeviceInformationPanel panel = Desk.Panel<DeviceInformationPanel>(form);
+            TextBox text = Desk.Find<TextBox>(panel, "textBoxDeviceInfo");
             string product = system.Assets.GetComputerSystem().Product;
             Assert.True(Desk.Until(() => text.Text.Contains(product)));
+            // Set up again, as for another device, it shows one inventory.
+            Desk.Call(form, "btnDeviceInfo_Click");
+            Assert.True(Desk.Until(() => !Desk.Get<Timer>(panel, "refreshTimer").Enabled));
+            Assert.Equal(2, text.Text.Split(new[] { "=Computer=" }, StringSplitOptions.None).Length);
 
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(dir);

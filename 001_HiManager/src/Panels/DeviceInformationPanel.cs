@@ -27,13 +27,11 @@ namespace Hi_Manager.Panels
         {
             this.mainform = mainform;
             this.computer = (AmtSystem)obj1;
+            // UpdatePanel appends to the text, so the last device's inventory goes first.
+            this.textBoxDeviceInfo.Text = "";
             this.refreshTimer.Enabled = true;
         }
 
-        /// <summary>
-        /// Clearing the text is required because UpdatePanel appends to it. Without this, a second
-        /// Setup would show the inventory twice.
-        /// </summary>
         public void Cleanup()
         {
             this.computer = null;

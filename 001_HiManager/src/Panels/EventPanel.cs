@@ -36,6 +36,8 @@ namespace Hi_Manager.Panels
         {
             this.mainform = mainform;
             this.computer = (AmtSystem)obj1;
+            // The log is read again from the device: the connection refills the dropped cache.
+            this.computer.Events.ClearCache();
             // Renders at once, then the 500 ms timer keeps polling until the log is cached.
             UpdatePanel();
             this.refreshTimer.Enabled = true;

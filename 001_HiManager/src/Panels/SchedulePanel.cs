@@ -42,6 +42,10 @@ namespace Hi_Manager.Panels
         /// True only after the remote clock was read and delta set. It gates refreshTimer_Tick.
         /// </summary>
         private bool meread = false;
+        /// <summary>
+        /// The device minute whose jobs were last checked, so each job fires once in its minute.
+        /// </summary>
+        private DateTime lastChecked = DateTime.MinValue;
 
         //device schedule
         //0. enable, 1. power 0 on, 1 off 2.time 3.repeat time
@@ -273,8 +277,8 @@ namespace Hi_Manager.Panels
 
         /// <summary>
         /// Runs on the UI thread at every tick of refreshTimer. The designer leaves Interval at its
-        /// 100 ms default. Jobs match down to the minute only, so a repeating job matches on every
-        /// tick inside its minute. Only a one-off job clears its own enable flag after firing.
+        /// 100 ms default. Jobs match down to the minute only, so they are checked once in each
+        /// device minute. A one-off job also clears its own enable flag after firing.
         /// </summary>
         private void refreshTimer_Tick(object sender, EventArgs e)
         {
@@ -298,6 +302,11 @@ namespace Hi_Manager.Panels
                 me = new DateTime(local.Ticks + delta, DateTimeKind.Local);
                 labelCurrentTime.Text = me.ToString();
             }
+
+            DateTime minute = new DateTime(me.Year, me.Month, me.Day, me.Hour, me.Minute, 0);
+            if (minute == lastChecked)
+                return;
+            lastChecked = minute;
 
             if (deviceScheduleSetting != null)
             {
@@ -693,6 +702,8 @@ namespace Hi_Manager.Panels
                         ((ArrayList)((AmtSystem)mainform.treeView.Nodes[comboBoxGroup.SelectedIndex].Nodes[temp.Index].Tag).Tag)[2] = groupScheduleSetting;
                     }
 
+                    // The applied jobs are checked in this minute too.
+                    lastChecked = DateTime.MinValue;
                     mainform.SaveSettings();
                     MessageBox.Show(this, "Apply Successfully", "Apply Successfully", MessageBoxButtons.OK);
                 }
@@ -826,6 +837,7 @@ namespace Hi_Manager.Panels
                     deviceScheduleSetting.Add(temp);
                 }
 
+                lastChecked = DateTime.MinValue;
                 SaveSettings();
                 MessageBox.Show(this, "Apply Successfully", "Apply Successfully", MessageBoxButtons.OK);
             }

@@ -132,8 +132,9 @@ namespace ManageabilityStack
     }
 
     /// <summary>
-    /// An alert received as a platform event trap. The trap's data is the platform event: system GUID (16),
-    /// sequence number (2, big-endian), time stamp (4), UTC offset (2), trap source type, event source type,
+    /// An alert received as a platform event trap. The trap's specific-trap field holds the sensor type, event type
+    /// and event offset; its data is the platform event: system GUID (16), sequence number (2, big-endian), time
+    /// stamp (4, big-endian seconds since 1998-01-01), UTC offset (2), trap source type, event source type,
     /// severity, sensor device, sensor number, entity, entity instance, 8 bytes of event data.
     /// </summary>
     public class AmtAlert
@@ -142,8 +143,10 @@ namespace ManageabilityStack
         public uint SequenceNumber;
         public AmtEvent Event;
 
-        public AmtAlert(byte[] data)
+        public AmtAlert(byte[] packet)
         {
+            uint trap;
+            byte[] data = AmtTrapListener.GetTrapData(packet, out trap);
             if (data.Length < 39) throw new ArgumentException("Platform event too short");
             byte[] guid = new byte[16];
             Array.Copy(data, 0, guid, 0, 16);
@@ -151,11 +154,11 @@ namespace ManageabilityStack
             SequenceNumber = (uint)((data[16] << 8) + data[17]);
             byte[] record = new byte[21];
             uint time = (uint)((data[18] << 24) + (data[19] << 16) + (data[20] << 8) + data[21]);
-            BitConverter.GetBytes(time).CopyTo(record, 0);
+            BitConverter.GetBytes(time + 883612800).CopyTo(record, 0);   // seconds from 1970 to 1998
             record[4] = data[27];          // sensor device
-            record[5] = 0;                 // sensor type is not in the trap data
-            record[6] = 0x6F;
-            record[7] = 0;
+            record[5] = (byte)(trap >> 16);
+            record[6] = (byte)(trap >> 8);
+            record[7] = (byte)trap;
             record[8] = data[25];          // event source type
             record[9] = data[26];          // severity
             record[10] = data[28];         // sensor number
@@ -203,20 +206,21 @@ namespace ManageabilityStack
                 byte[] packet;
                 try { packet = client.Receive(ref from); } catch (Exception) { return; }
                 AmtAlert alert;
-                try { alert = new AmtAlert(GetTrapData(packet)); } catch (Exception) { continue; }
+                try { alert = new AmtAlert(packet); } catch (Exception) { continue; }
                 AmtTrapHandler handler = AmtNetworkEvent;
                 if (handler != null) handler(from, alert);
             }
         }
 
-        /// <summary>Returns the first octet string of the trap's variable bindings: the platform event data.</summary>
-        public static byte[] GetTrapData(byte[] packet)
+        /// <summary>Returns the first octet string of the trap's variable bindings, the platform event data, and the specific trap.</summary>
+        public static byte[] GetTrapData(byte[] packet, out uint specificTrap)
         {
             int pos = 0;
-            return FindOctetString(packet, ref pos, packet.Length, 0);
+            specificTrap = 0;
+            return FindOctetString(packet, ref pos, packet.Length, 0, ref specificTrap);
         }
 
-        private static byte[] FindOctetString(byte[] b, ref int pos, int end, int depth)
+        private static byte[] FindOctetString(byte[] b, ref int pos, int end, int depth, ref uint specificTrap)
         {
             while (pos < end)
             {
@@ -229,6 +233,12 @@ namespace ManageabilityStack
                     while (n-- > 0) len = (len << 8) + b[pos++];
                 }
                 if (pos + len > end) throw new ArgumentException("Malformed trap");
+                // In the trap PDU (depth 2) the specific trap is the integer after the generic trap.
+                if (tag == 0x02 && depth == 2)
+                {
+                    specificTrap = 0;
+                    for (int i = pos; i < pos + len; i++) specificTrap = (specificTrap << 8) | b[i];
+                }
                 // The community string (depth 1) is an octet string too; the event data is within the trap PDU.
                 if (tag == 0x04 && depth > 1)
                 {
@@ -239,7 +249,7 @@ namespace ManageabilityStack
                 if (tag == 0x30 || tag == 0xA4)
                 {
                     int inner = pos;
-                    byte[] found = FindOctetString(b, ref inner, pos + len, depth + 1);
+                    byte[] found = FindOctetString(b, ref inner, pos + len, depth + 1, ref specificTrap);
                     if (found != null) return found;
                 }
                 pos += len;

@@ -1515,7 +1515,7 @@ namespace ManageabilityStack
             }
 
             // Records are read in pages. startindex is 1-based and advances by the count each call
-            // reports, and the loop ends when it reaches the total the firmware reports.
+            // reports, and the loop ends when it passes the total the firmware reports.
             if (system.WsMan != null)
             {
                 ArrayList logs = new ArrayList();
@@ -1556,7 +1556,7 @@ namespace ManageabilityStack
                         status = AmtCallStatus.FAILED_WEB_CALL;
                         break;
                     }
-                } while (startindex < totalnumrecords && status != AmtCallStatus.FAILED_WEB_CALL);
+                } while (startindex <= totalnumrecords && status != AmtCallStatus.FAILED_WEB_CALL);
 
                 // Whatever was collected before a failure is still sorted, cached and returned
                 // with SUCCESS, so a partial log can be cached as if it were complete.
@@ -1599,7 +1599,7 @@ namespace ManageabilityStack
                         }
                     }
 
-                } while (startindex < totalnumrecords);
+                } while (startindex <= totalnumrecords);
              
                 logs.Sort(new AmtAuditLogComparerClass());
                 // The cache is shared with FetchCache. ClearAuditLogCache or ClearCache must run

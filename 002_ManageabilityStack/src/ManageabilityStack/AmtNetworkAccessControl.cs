@@ -37,14 +37,11 @@ namespace ManageabilityStack
         }
 
         #region cache methods
-        /// <summary>
-        /// The posture hash cache is not cleared here, so a hash read before this call keeps being
-        /// returned afterwards.
-        /// </summary>
         public void ClearCache()
         {
             GetEACStatusCached = false;
             GetPostureCache = null;
+            GetPostureHashCache = null;
         }
 
         /// <summary>

@@ -170,6 +170,11 @@ namespace ManageabilityStack
                 if (State != AmtSystemObjState.Connecting) return;
                 string[] parts = version.Split('.');
                 CoreVersion = (parts.Length > 1) ? float.Parse(parts[0] + "." + parts[1], System.Globalization.CultureInfo.InvariantCulture) : 0;
+                if (AmtRev == 0)
+                {
+                    UInt32.TryParse(parts[0], out AmtRev);
+                    if (parts.Length > 1) UInt32.TryParse(parts[1], out AmtRevMin);
+                }
 
                 GeneralInfo = new AmtGeneralInfo(this, Soap(new GeneralInfoService(host)));
                 SecurityAdmin = new AmtSecurityAdmin(Soap(new SecurityAdministrationService(host)), this, GeneralInfo);

@@ -5,6 +5,7 @@ using System.Net;
 using System.Text;
 using System.Xml;
 using Intel.Manageability.Cim;
+using ManageabilityStack;
 
 namespace Intel.Manageability.WSManagement
 {
@@ -115,6 +116,7 @@ namespace Intel.Manageability.WSManagement
             credentials.Add(this.info.HostUri, "Digest", new NetworkCredential(this.info.UserName, this.info.Password));
             request.Credentials = credentials;
             if (this.info.Proxy != null) request.Proxy = this.info.Proxy;
+            AmtDebugForm.LogHttpCall(AmtDebugForm.EventType.CallAttempt, action, doc.OuterXml);
             byte[] data = new UTF8Encoding(false).GetBytes(doc.OuterXml);
             request.ContentLength = data.Length;
             using (Stream stream = request.GetRequestStream())
@@ -145,7 +147,9 @@ namespace Intel.Manageability.WSManagement
             {
                 if (node is XmlElement) { result = (XmlElement)node; break; }
             }
-            if (result != null && result.LocalName == "Fault" && result.NamespaceURI == SOAP)
+            bool failed = result != null && result.LocalName == "Fault" && result.NamespaceURI == SOAP;
+            AmtDebugForm.LogHttpCall(failed ? AmtDebugForm.EventType.CallFailed : AmtDebugForm.EventType.CallCompleted, action, reply.OuterXml);
+            if (failed)
             {
                 Fault fault = new Fault(result);
                 if (result.GetElementsByTagName("CIM_Error", "*").Count > 0) throw new Intel.Manageability.Exceptions.CimException(fault);
