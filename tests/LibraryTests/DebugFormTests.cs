@@ -38,14 +38,14 @@ namespace LibraryTests
                 Application.DoEvents();
                 ListView list = Find<ListView>(form);
                 Assert.Contains(list.Items.Cast<ListViewItem>(), i => i.SubItems[2].Text == "GetAdminAclEntry - SUCCESS");
-                // Calls made while it is open come in at the top.
+                // Calls made while it is open come in at the top (above the rows it opened with), WS-Management calls with their reply.
+                object top = list.Items[0].Tag;
                 system.SecurityAdmin.GetTrustedFqdnCN();
-                Application.DoEvents();
-                Assert.Equal("GetTrustedFqdnCN - SUCCESS", list.Items[0].SubItems[2].Text);
-                // So do WS-Management calls, with the reply.
                 new Intel.Manageability.Cim.Typed.AMT_WebUIService(system.WsMan.Client).Get();
                 Application.DoEvents();
-                Assert.Contains(list.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == "CallCompleted" && ((AmtDebugForm.LogEventClass)i.Tag).body.Contains("AMT_WebUIService"));
+                ListViewItem[] added = list.Items.Cast<ListViewItem>().TakeWhile(i => i.Tag != top).ToArray();
+                Assert.Contains(added, i => i.SubItems[2].Text == "GetTrustedFqdnCN - SUCCESS");
+                Assert.Contains(added, i => i.SubItems[1].Text == "CallCompleted" && ((AmtDebugForm.LogEventClass)i.Tag).body.Contains("AMT_WebUIService"));
                 form.Close();
                 Assert.Empty(Application.OpenForms.OfType<AmtDebugForm>());
             }
