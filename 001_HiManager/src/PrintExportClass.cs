@@ -28,19 +28,19 @@ namespace Hi_Manager
             AmtHardwareBios bios = amt.Assets.GetBios();
             if (bios != null) Add(rows, "BIOS", "Vendor", bios.Vendor, "Version", bios.Version, "Release Date", bios.ReleaseDate.ToUniversalTime().ToShortDateString(), "Characteristics", "0x" + bios.Characteristics.ToString("X"));
             int n = 0;
-            foreach (AmtHardwareProcessor p in amt.Assets.GetProcessors() ?? new AmtHardwareProcessor[0])
+            foreach (AmtHardwareProcessor p in amt.Assets.GetProcessors())
                 Add(rows, "Processor " + (++n), "Socket Designation", p.SocketDesignation, "Manufacturer", p.Manufacturer, "Max Socket Speed (MHz)", p.MaxSocketSpeed, "Current Speed (MHz)", p.CurrentSpeed, "Identifier", p.ID.ToString("X"), "Socket Populated", p.SocketPopulated, "Status", p.Status, "Type", p.Type, "Family", p.Family, "Upgrade Information", p.UpgradeInformation, "Version", p.Version);
             n = 0;
-            foreach (AmtHardwareMemoryModule m in amt.Assets.GetMemoryModules() ?? new AmtHardwareMemoryModule[0])
+            foreach (AmtHardwareMemoryModule m in amt.Assets.GetMemoryModules())
                 Add(rows, "Memory Bank " + (++n), "Size (KB)", m.Size, "Form Factor", m.FormFactor, "Type Detail", m.TypeDetailStr, "Type", m.Type, "Manufacturer", m.Manufacturer, "Product", m.PartNumber, "Serial", m.SerialNumber, "Speed (MHz)", m.Speed, "Asset Tag", m.AssetTag);
             n = 0;
-            foreach (AmtHardwareModule m in amt.Assets.GetHardwareModules() ?? new AmtHardwareModule[0])
+            foreach (AmtHardwareModule m in amt.Assets.GetHardwareModules())
                 Add(rows, "Hardware Module " + (++n), "Vendor", m.VendorIdStr, "Device", m.DeviceIdStr, "Device_ID", "0x" + m.DeviceID.ToString("X"), "Revision ID", "0x" + m.RevisionID.ToString("X"), "Prog. Interface", "0x" + m.ProgIf.ToString("X"), "Subclass", "0x" + m.Subclass.ToString("X"), "Base Class", "0x" + m.Baseclass.ToString("X"), "Subvendor ID", "0x" + m.SubvendorID.ToString("X"), "Subsystem ID", "0x" + m.SubsystemID.ToString("X"), "Device Location", "0x" + m.DeviceLocation.ToString("X"));
             n = 0;
-            foreach (AmtHardwareMediaDevice m in amt.Assets.GetMediaDevices() ?? new AmtHardwareMediaDevice[0])
+            foreach (AmtHardwareMediaDevice m in amt.Assets.GetMediaDevices())
                 Add(rows, "Media Device " + (++n), "Model Number", m.ModelNumber, "Serial Number", m.SerialNumber, "Max Media Size", m.MaxMediaSizeLStr, "Supported Capabilities", string.Join(", ", Array.FindAll(new string[] { m.CapabilitiesStr1, m.CapabilitiesStr2, m.CapabilitiesStr3 }, c => !string.IsNullOrEmpty(c))));
             n = 0;
-            foreach (AmtHardwareBattery b in amt.Assets.GetBatteries() ?? new AmtHardwareBattery[0])
+            foreach (AmtHardwareBattery b in amt.Assets.GetBatteries())
                 Add(rows, "Battery " + (++n), "SBDS Manufacture Date", b.SBDSManufactureDate != DateTime.MinValue ? b.SBDSManufactureDate.ToLongDateString() : "Not Set", "Design Capacity", b.DesignCapacity, "Design Voltage (mV)", b.DesignVoltage, "SBDS Serial Number", b.SBDSSerialNumber, "Device Chemistry", b.DeviceChemistry, "Maximum Error In Battery Data (%)", b.MaximumErrorInBatteryData != 255 ? (object)b.MaximumErrorInBatteryData : "Unknown", "Serial Number", b.SerialNumber, "SBDS Version Number", b.SBDSVersionNumber, "Location", b.Location, "Manufacturer", b.Manufacturer, "Manufacture Date", b.ManufactureDate, "Device Name", b.DeviceName, "SBDS Device Chemistry", b.SBDSDeviceChemistry);
 
             string device = (string)((ArrayList)amt.Tag)[0];

@@ -1,6 +1,6 @@
 // A plain stand-in for an AMT device, so the project's code can run here. This file holds the methods the
 // device carries out, one entry per method: WS-Management methods are named Class.Method (public AMT/DMTF
-// schema names); the entries with a short prefix (EM, GI, RA, WD, EAC, RC, SA) serve only the SOAP services.
+// schema names); the entries with a short prefix (EM, GI, RA, WD, EAC, SA) serve only the SOAP services.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -148,7 +148,6 @@ namespace AmtDevice
         {
             // Event log
             ["AMT_MessageLog.ClearLog"] = (d, c) => { d.ClearEvents(); return 0; },
-            ["AMT_MessageLog.FreezeLog"] = (d, c) => { d.Frozen = c.In("Freeze") == "true"; return 0; },
             ["AMT_MessageLog.PositionToFirstRecord"] = (d, c) => { if (d.Events.Count > 0) c.Set("IterationIdentifier", "1"); return 0; },
             ["AMT_MessageLog.GetRecords"] = (d, c) =>
             {
@@ -289,12 +288,6 @@ namespace AmtDevice
             },
             // Power and state changes
             ["CIM_PowerManagementService.RequestPowerStateChange"] = (d, c) => d.Power(c.U("PowerState")),
-            ["RC.Control"] = (d, c) =>
-            {
-                uint cmd = c.U("Command");
-                return cmd == 0x10 ? d.Power(10) : cmd == 0x11 ? d.Power(2) : cmd == 0x12 ? d.Power(8) : cmd == 0x13 ? d.Power(5) : INVALID_PARAMETER;
-            },
-            ["RC.State"] = (d, c) => { c.Set("SystemPowerState", d.One("CIM_AssociatedPowerManagementService").U("PowerState") == 2 ? 0 : 5); return 0; },
             ["*.RequestStateChange"] = (d, c) => { c.Target["EnabledState"] = c.In("RequestedState"); return 0; },
             ["CIM_BootConfigSetting.ChangeBootOrder"] = (d, c) =>
             {
@@ -303,19 +296,6 @@ namespace AmtDevice
                 return 0;
             },
             ["CIM_BootService.SetBootConfigRole"] = (d, c) => { c.Target["_Role"] = c.In("Role"); return 0; },
-            // Alarm clock: the template is an embedded IPS_AlarmClockOccurrence.
-            ["AMT_AlarmClockService.AddAlarm"] = (d, c) =>
-            {
-                XmlElement t = c.Ins("AlarmTemplate").SelectMany(e => e.ChildNodes.OfType<XmlElement>()).FirstOrDefault();
-                if (t == null) return INVALID_PARAMETER;
-                Inst a = new Inst("IPS_AlarmClockOccurrence");
-                d.Fill(a, t);
-                a["InstanceID"] = a["ElementName"] ?? "Alarm " + d.NextHandle();
-                if (d.Find(a.Class, new Dictionary<string, string> { ["InstanceID"] = a["InstanceID"] }).Any()) return 2;
-                d.Add(a);
-                c.SetEpr("AlarmClock", d.Epr(a));
-                return 0;
-            },
             // Identity, setup and consent
             ["AMT_SetupAndConfigurationService.GetUuid"] = (d, c) => { c.Set("UUID", Guid.Parse(d.Settings["Uuid"]).ToByteArray()); return 0; },
             ["IPS_HostBasedSetupService.DisableClientControlMode"] = (d, c) =>
@@ -600,7 +580,6 @@ namespace AmtDevice
                 for (int k = 0; k < ids.Count; k++) { uint id = uint.Parse(ids[k]); c.Set("AuditedAppID", id >> 16); c.Set("EventId", id & 0xFFFF); c.Set("Flag", types[k]); }
                 return 0;
             },
-            ["NA.SetVlan"] = (d, c) => { d.One("AMT_EthernetPortSettings")["VLANTag"] = c.In("VlanMode") == "true" ? c.In("VlanTag") : "0"; return 0; },
             // Agent watchdogs and network access control (SOAP)
             ["WD.Register"] = (d, c) => { c.Target = d.Agent(c.In("AgentID"), true); return Methods["AMT_AgentPresenceWatchdog.RegisterAgent"](d, c); },
             ["WD.Heartbeat"] = (d, c) => { c.Target = d.Agent(c.In("AgentID"), false); return Methods["AMT_AgentPresenceWatchdog.AssertPresence"](d, c); },

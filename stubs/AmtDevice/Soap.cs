@@ -50,17 +50,14 @@ namespace AmtDevice
             // NetworkTime
             ["GetLowAccuracyTimeSynch"] = new[] { "AMT_TimeSynchronizationService.GetLowAccuracyTimeSynch", "Ta0" },
             ["SetHighAccuracyTimeSynch"] = new[] { "AMT_TimeSynchronizationService.SetHighAccuracyTimeSynch", "" },
-            // GeneralInfo (and the same reads of SecurityAdministration and NetworkAdministration)
+            // GeneralInfo (and the same reads of SecurityAdministration)
             ["GetCoreVersion"] = new[] { "GI.CoreVersion", "Version" },
             ["GetUuid"] = new[] { "AMT_SetupAndConfigurationService.GetUuid", "UUID" },
             ["GetCodeVersions"] = new[] { "GI.CodeVersions", "BiosVersion,Versions*{Description,Version}" },
             ["GetHostName"] = new[] { "GI.Settings", "HostName" },
-            ["GetDomainName"] = new[] { "GI.Settings", "DomainName" },
-            ["GetPingResponse"] = new[] { "GI.Settings", "enabled=PingResponseEnabled" },
             ["GetNetworkState"] = new[] { "GI.Settings", "IsEnabled=NetworkInterfaceEnabled" },
             ["GetEnabledInterfaces"] = new[] { "GI.Settings", "EnabledInterfaces" },
             ["GetVlanParameters"] = new[] { "GI.Settings", "VLanMode,VLanTag" },
-            ["NetworkAdministration.GetVlanParameters"] = new[] { "GI.Settings", "VlanMode=VLanMode,VlanTag=VLanTag" },
             ["GetPasswordModel"] = new[] { "GI.Settings", "PasswordModel" },
             ["GetProvisioningMode"] = new[] { "GI.Settings", "ProvisioningMode" },
             ["GetProvisioningState"] = new[] { "GI.Settings", "ProvisioningState" },
@@ -68,13 +65,7 @@ namespace AmtDevice
             ["GetAuditLogStatus"] = new[] { "GI.AuditStatus", "PercentageFree,NumberOfRecords,TimeOfLastRecord,AuditState,MaxAllowedAuditors" },
             ["GetAuditPolicy"] = new[] { "GI.AuditPolicy", "Policies*{AuditedAppID,EventId,Flag}" },
             ["ReadAuditLogRecords"] = new[] { "AMT_AuditLog.ReadRecords", "TotalNumberOfRecords=TotalRecordCount,EventRecords" },
-            ["SetHostName"] = new[] { "set:AMT_GeneralSettings.HostName", "" },
-            ["SetDomainName"] = new[] { "set:AMT_GeneralSettings.DomainName", "" },
-            ["SetPingResponse"] = new[] { "set:AMT_GeneralSettings.PingResponseEnabled", "" },
-            ["SetVlanParameters"] = new[] { "NA.SetVlan", "" },
-            // RemoteControl and Redirection
-            ["RemoteControl"] = new[] { "RC.Control", "" },
-            ["GetSystemPowerState"] = new[] { "RC.State", "SystemPowerState" },
+            // Redirection
             ["SetRedirectionListenerState"] = new[] { "set:AMT_RedirectionService.ListenerEnabled", "" },
             ["GetRedirectionListenerState"] = new[] { "GI.Settings", "Enabled=ListenerEnabled" },
             // RemoteAccessAdmin
@@ -145,7 +136,7 @@ namespace AmtDevice
             XmlElement body = doc.DocumentElement.ChildNodes.OfType<XmlElement>().First(e => e.LocalName == "Body");
             XmlElement op = body.ChildNodes.OfType<XmlElement>().First();
             string[] spec;
-            if (!Ops.TryGetValue(service + "." + op.LocalName, out spec)) Ops.TryGetValue(op.LocalName, out spec);
+            Ops.TryGetValue(op.LocalName, out spec);
             Call c = new Call { Input = op, Deep = true };
             uint rv = 0;
             lock (this)

@@ -1,6 +1,6 @@
 // A plain stand-in for an AMT device, so the project's code can run here. This file answers
 // WS-Management (DMTF WS-Management 1.0 over SOAP 1.2) at /wsman: WS-Transfer Get/Put/Create/Delete,
-// WS-Enumeration Enumerate/Pull/Release and method invocation, over the device's instances.
+// WS-Enumeration Enumerate/Pull and method invocation, over the device's instances.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -144,13 +144,11 @@ namespace AmtDevice
                         return "<e:EnumerateResponse><e:EnumerationContext>" + id + "</e:EnumerationContext></e:EnumerateResponse>";
                     }
                 case WSEN + "/Pull":
-                case WSEN + "/Release":
                     {
                         string id = Child(body, "EnumerationContext");
                         List<string> left;
                         if (id == null || !enumerations.TryGetValue(id, out left))
                             throw new WsManFault("Sender", "e:InvalidEnumerationContext", "The supplied enumeration context is invalid.", null);
-                        if (action.EndsWith("Release")) { enumerations.Remove(id); return ""; }
                         int max;
                         if (!int.TryParse(Child(body, "MaxElements"), out max) || max < 1) max = 1;
                         string items = string.Concat(left.Take(max));

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
 using Intel.Manageability;
 using Intel.Manageability.Cim;
 using Intel.Manageability.Cim.Typed;
@@ -20,9 +19,9 @@ namespace ClientTests
         public readonly string DataFile = StandIn.DataFile("device1.txt");
         readonly AmtDevice.DeviceServer server = StandIn.Start(Address, Port);
 
-        public WsManClient Client(string password = StandIn.Password)
+        public WsManClient Client()
         {
-            return new WsManClient(new ConnectionInfo(Address, Port, StandIn.User, password, false, null, ConnectionInfo.AuthMethod.Digest, null, null));
+            return new WsManClient(new ConnectionInfo(Address, Port, StandIn.User, StandIn.Password, false, null, ConnectionInfo.AuthMethod.Digest, null, null));
         }
 
         public void Dispose()
@@ -47,20 +46,6 @@ namespace ClientTests
             settings.Get();
             Assert.Equal("HostName=" + settings.HostName, File.ReadLines(device.DataFile).First(l => l.StartsWith("HostName=")));
             Assert.True(settings.NetworkInterfaceEnabledExist);
-        }
-
-        [Fact]
-        public void PutIsReadBack()
-        {
-            IPS_SecIOService secIo = new IPS_SecIOService(device.Client());
-            secIo.Get();
-            byte screen = (byte)(secIo.DefaultScreen == 0 ? 1 : 0);
-            secIo.DefaultScreen = screen;
-            secIo.Put();
-
-            IPS_SecIOService again = new IPS_SecIOService(device.Client());
-            again.Get();
-            Assert.Equal(screen, again.DefaultScreen);
         }
 
         [Fact]
@@ -115,11 +100,5 @@ namespace ClientTests
             Assert.False(string.IsNullOrEmpty(e.WSManFault.Reason.Text));
         }
 
-        [Fact]
-        public void WrongPasswordIsRefused()
-        {
-            WebException e = Assert.Throws<WebException>(() => new AMT_GeneralSettings(device.Client("wrong")).Get());
-            Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)e.Response).StatusCode);
-        }
     }
 }

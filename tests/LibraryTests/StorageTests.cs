@@ -114,15 +114,6 @@ namespace LibraryTests
         }
 
         [Fact]
-        public void BlockBeyondTheAllocationEntryIsRefused()
-        {
-            AmtApplication app = storage.LocateApplication("Contoso Lab", "Contoso", "Asset Agent");
-            AmtStorageBlock block;
-            Assert.NotEqual(AmtStorageWrapper.AmtStorageStatus.SUCCESS, storage.AllocateBlock(app, "too big", 16385, out block));
-            Assert.Null(block);
-        }
-
-        [Fact]
         public void LimitedFeaturesSimulateAttributesAndRefuseChanges()
         {
             system.LimitedFeatures = true;

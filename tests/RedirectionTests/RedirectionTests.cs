@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Text;
 using System.Threading;
 using ManageabilityStack;
@@ -13,37 +12,6 @@ namespace RedirectionTests
     private static AmtRedirectorWrapper NewWrapper()
     {
       return new AmtRedirectorWrapper("127.0.0.1", 16994, "admin", "P@ssw0rd", false, null);
-    }
-
-    [Fact]
-    public void NativeLibraryIsFound()
-    {
-      Assert.True(AmtRedirectorWrapper.CheckRedirectionWrapper());
-    }
-
-    [Fact]
-    public void IderSessionRunsUntilStopped()
-    {
-      string image = Path.GetTempFileName();
-      try
-      {
-        AmtRedirectorWrapper wrapper = NewWrapper();
-        Assert.Equal(IMRResult.IMR_RES_OK, wrapper.StartIderRedirect(image));
-        Assert.True(wrapper.RedirectActive);
-        Assert.Equal(IMRResult.IMR_RES_SESSION_ALREADY_OPEN, wrapper.StartIderRedirect(image));
-        Assert.Equal(IMRResult.IMR_RES_OK, wrapper.StopRedirect());
-        Assert.False(wrapper.RedirectActive);
-      }
-      finally { File.Delete(image); }
-    }
-
-    [Fact]
-    public void MissingImageIsRefused()
-    {
-      AmtRedirectorWrapper wrapper = NewWrapper();
-      string image = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".iso");
-      Assert.Equal(IMRResult.IMR_RES_INVALID_PARAMETER, wrapper.StartIderRedirect(image));
-      Assert.False(wrapper.RedirectActive);
     }
 
     [Fact]

@@ -898,7 +898,8 @@ namespace Hi_Manager.Panels
                     // loop, and members after it in the tree get no command.
                     if ((computer_child == null) || (computer_child.State != AmtSystemObjState.Resolved) || (computer_child.Remote == null))
                         return;
-                    ((TerminalForm)computer_child.ControlForm)?.StopSerial();
+                    if (computer_child.ControlForm != null)
+                        ((TerminalForm)computer_child.ControlForm).StopSerial();
                     System.Threading.Thread.Sleep(100);
                     computer_child.Remote.SendRemoteControl(0x11, 0x157, 0x00, 0, 0, 0x00);
                 }
@@ -920,7 +921,8 @@ namespace Hi_Manager.Panels
 
                     if (computer_child.RedirectorWrapper.RedirectActive == true)
                         computer_child.RedirectorWrapper.StopRedirect();
-                    ((TerminalForm)computer_child.ControlForm)?.StopSerial();
+                    if (computer_child.ControlForm != null)
+                        ((TerminalForm)computer_child.ControlForm).StopSerial();
                     System.Threading.Thread.Sleep(100);
                     computer_child.Remote.SendRemoteControl(0x12, 0x157, 0x00, 0, 0, 0x00);
                 }

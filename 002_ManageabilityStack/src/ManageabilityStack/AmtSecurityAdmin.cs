@@ -205,7 +205,7 @@ namespace ManageabilityStack
             }
             uint[] handles;
             if (service.EnumerateTrustedRootCertificates(out handles) != (uint)AmtCallStatus.SUCCESS) return null;
-            foreach (uint handle in handles ?? new uint[0])
+            foreach (uint handle in handles)
             {
                 CertificateType1 cert;
                 if (service.GetTrustedRootCertificate(handle, out cert) == (uint)AmtCallStatus.SUCCESS) roots.Add(new X509Certificate2(cert.X509cert));
