@@ -116,8 +116,9 @@ namespace Intel.Manageability.WSManagement
             credentials.Add(this.info.HostUri, "Digest", new NetworkCredential(this.info.UserName, this.info.Password));
             request.Credentials = credentials;
             if (this.info.Proxy != null) request.Proxy = this.info.Proxy;
-            AmtDebugForm.LogHttpCall(AmtDebugForm.EventType.CallAttempt, action, doc.OuterXml);
-            byte[] data = new UTF8Encoding(false).GetBytes(doc.OuterXml);
+            string xml = doc.OuterXml;
+            AmtDebugForm.LogHttpCall(AmtDebugForm.EventType.CallAttempt, action, xml);
+            byte[] data = new UTF8Encoding(false).GetBytes(xml);
             request.ContentLength = data.Length;
             using (Stream stream = request.GetRequestStream())
             {
