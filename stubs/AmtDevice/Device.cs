@@ -198,7 +198,7 @@ namespace AmtDevice
                 Int((rec[5] << 16) | (rec[6] << 8) | rec[7]), Tlv(0x43, BitConverter.GetBytes((uint)Environment.TickCount / 10).Reverse().ToArray()),
                 Tlv(0x30, Tlv(0x30, Oid(1, 3, 6, 1, 4, 1, 3183, 1, 1, 1), Tlv(0x04, pet.ToArray()))));
             byte[] msg = Tlv(0x30, Int(0), Tlv(0x04, Encoding.ASCII.GetBytes(community)), pdu);
-            using (UdpClient udp = new UdpClient()) udp.Send(msg, msg.Length, new IPEndPoint(ip, port));
+            using (UdpClient udp = new UdpClient(new IPEndPoint(new IPAddress(Ip(Address.Split(':')[0])), 0))) udp.Send(msg, msg.Length, new IPEndPoint(ip, port));
         }
 
         static byte[] Ip(string a) { IPAddress ip; return IPAddress.TryParse(a, out ip) ? ip.GetAddressBytes() : new byte[4]; }

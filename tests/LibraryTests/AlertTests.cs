@@ -86,5 +86,42 @@ namespace LibraryTests
             Assert.Equal(AmtCallStatus.SUCCESS, events.RemoveEventFilter(added));
             Assert.DoesNotContain(events.GetEventFilters(), f => f.Filter.AlertSubscriptionPolicyID == 2);
         }
+
+        [Fact]
+        public void SharedListenerGivesEachSystemItsOwnAlerts()
+        {
+            AmtTrapListener shared = AmtTrapListener.TrapListener;
+            int port = FreeUdpPort();
+            AmtTrapListener.TrapListener = new AmtTrapListener(port);
+            AmtDevice.DeviceServer otherDevice = StandIn.Start("127.0.0.24", AlertDevice.Port);
+            AmtSystem sender = StandIn.Connect(AlertDevice.Address, AlertDevice.Port);
+            AmtSystem other = StandIn.Connect("127.0.0.24", AlertDevice.Port);
+            try
+            {
+                ManualResetEvent arrived = new ManualResetEvent(false);
+                sender.Events.OnAlert += (source, from, alert) => arrived.Set();
+                EventFilterType filter = new EventFilterType
+                {
+                    AlertSubscriptionPolicyID = 3, DeviceAddress = 255, Entity = 255, EntityInstance = 255, EventOffset = 255,
+                    EventSensorType = 0x23, EventSeverity = 255, EventSourceType = 255, EventType = 255, SensorNumber = 255,
+                    FilterAction = 0x01, FilterConfiguration = 0x80,
+                };
+                Assert.Equal(AmtCallStatus.SUCCESS, sender.Events.AddEventFilter(filter));
+                Assert.NotNull(sender.Events.SubscribeForAlerts("127.0.0.1:" + port, 3));
+                device.Server.Device.LogEvent(0x23, 0x6F, 1, 7, 2);
+                Assert.True(arrived.WaitOne(5000));
+                Assert.Single(sender.Events.GetAlerts());
+                Assert.Empty(other.Events.GetAlerts());
+                sender.Events.CancelAlertSubscription(sender.Events.GetAlertSubscriptions().Single());
+                sender.Events.RemoveEventFilter(sender.Events.GetEventFilters().Single(f => f.Filter.AlertSubscriptionPolicyID == 3));
+            }
+            finally
+            {
+                AmtTrapListener.TrapListener = shared;
+                sender.Dispose();
+                other.Dispose();
+                otherDevice.Stop();
+            }
+        }
     }
 }

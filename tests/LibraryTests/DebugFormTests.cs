@@ -55,5 +55,16 @@ namespace LibraryTests
                 server.Stop();
             }
         }
+
+        public class Setting { public bool Enabled; public bool EnabledSpecified; public uint Count; public bool CountSpecified; }
+
+        [Fact]
+        public void WsManFieldIsNotSpecifiedByItsFlag()
+        {
+            AmtDebugForm.LogWsManCall(null, "Setting", new Setting { Enabled = false, EnabledSpecified = true, Count = 5, CountSpecified = false });
+            string log = AmtDebugForm.GetLastEvents(200);
+            Assert.Contains("Enabled: False\r\n", log);
+            Assert.Contains("Count: Not specified\r\n", log);
+        }
     }
 }

@@ -69,6 +69,10 @@ namespace LibraryTests
             Assert.False(status.Disabled || status.Full);
             device.Server.Device.Audit.InsertRange(0, Enumerable.Repeat(device.Server.Device.Audit[0], 8));   // more than a page of 10
             AmtGeneralInfo.AmtAuditLogRecord[] records;
+            device.Server.Device.Audit.Add(new byte[] { 0 });                         // the second page can't be read
+            Assert.Equal(AmtCallStatus.FAILED_WEB_CALL, info.ReadAuditLog(out records));
+            Assert.False(info.IsAuditLogCached());
+            device.Server.Device.Audit.RemoveAt(device.Server.Device.Audit.Count - 1);
             Assert.Equal(AmtCallStatus.SUCCESS, info.ReadAuditLog(out records));
             Assert.Equal(11, records.Length);
             Assert.True(records[0].TimeStamp > records[2].TimeStamp);                  // newest first

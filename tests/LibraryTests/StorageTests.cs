@@ -116,7 +116,13 @@ namespace LibraryTests
         [Fact]
         public void LimitedFeaturesSimulateAttributesAndRefuseChanges()
         {
+            storage.AddStorageFpaclEntry("Intel", "Agent Foundations", 4096);
             system.LimitedFeatures = true;
+            AmtWsMan wsman = system.WsMan;
+            system.WsMan = null;                                   // the storage session can't be opened: it is tried again next time
+            Assert.Null(storage.GetRegisteredApplications());
+            system.WsMan = wsman;
+            Assert.Contains(storage.GetRegisteredApplications(), a => a.ApplicationName == "Agent Foundations");
             Assert.Equal(1, storage.GetStorageAttributes().MaxFpaclEntries);
             Assert.Equal("Agent Foundations", storage.GetStorageAllocations().Single().SnrpEntryApplicationName);
             Assert.Equal(AmtCallStatus.NOT_PERMITTED, storage.SetStorageAttributes(1, 1));

@@ -60,5 +60,33 @@ namespace LibraryTests
             // The lost session answers INVALID_HANDLE; the next due pass registers the agent again.
             Assert.Equal(new[] { AmtCallStatus.INVALID_HANDLE, AmtCallStatus.SUCCESS }, results.Take(2).ToArray());
         }
+
+        [Fact]
+        public void TimerStartedAgainKeepsRunningAndDisposeWaitsForItsPass()
+        {
+            AmtWatchdogLocal timer = new AmtWatchdogLocal(system, new AgentWatchdogLocalService(WatchdogDevice.Address + ":16992"));
+            Watchdog idle = new Watchdog("idle", Guid.NewGuid()) { beat = false };   // reported on every pass
+            int passes = 0;
+            bool slow = false;
+            ManualResetEvent fourth = new ManualResetEvent(false), inPass = new ManualResetEvent(false), passDone = new ManualResetEvent(false);
+            timer.WatchdogHeartbeat += (s, l, w, n, r) =>
+            {
+                if (w != idle) return;
+                if (Interlocked.Increment(ref passes) == 4) fourth.Set();
+                if (!Volatile.Read(ref slow)) return;
+                inPass.Set();
+                System.Diagnostics.Stopwatch busy = System.Diagnostics.Stopwatch.StartNew();
+                while (busy.ElapsedMilliseconds < 500) Thread.SpinWait(100);
+                passDone.Set();
+            };
+            timer.AddWatchdog(idle);
+            timer.Start();
+            timer.Start();
+            Assert.True(fourth.WaitOne(15000));
+            Volatile.Write(ref slow, true);
+            Assert.True(inPass.WaitOne(5000));
+            timer.Dispose();
+            Assert.True(passDone.WaitOne(0));
+        }
     }
 }

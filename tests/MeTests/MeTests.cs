@@ -128,6 +128,13 @@ namespace MeTests
         }
 
         [Fact]
+        public void ProvisioningTlsModeIsTheMeMode()
+        {
+            Assert.Equal(HeciMeInfo.ProvisioningTlsModeEnum.PKI, new StandInMe().MeInfo.GetProvisioningTlsModeRequest());
+            Assert.Equal(HeciMeInfo.ProvisioningTlsModeEnum.Unknown, new FixedReply(new byte[12]).MeInfo.GetProvisioningTlsModeRequest());
+        }
+
+        [Fact]
         public void ControlModeRefusedByTheMe()
         {
             FixedReply me = new FixedReply(Reply(0x0480006B, HeciWrapper.AMTSTATUS.NOT_PERMITTED));

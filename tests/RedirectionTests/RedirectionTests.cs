@@ -1,4 +1,6 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using ManageabilityStack;
@@ -33,6 +35,34 @@ namespace RedirectionTests
         Assert.Equal("boot:<ClearScreen>", text.ToString());
         wrapper.StopSerialRedirect();
         Assert.True(closed.WaitOne(2000));
+      }
+      finally { terminal.Dispose(); }
+    }
+
+    [Fact]
+    public void StreamTerminalWritesAreDroppedOnceThePeerHasClosed()
+    {
+      TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+      listener.Start();
+      TcpClient client = new TcpClient();
+      client.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+      Socket peer = listener.AcceptSocket();
+      listener.Stop();
+      SerialHighDriver terminal = new SerialHighDriver(client.GetStream());
+      ManualResetEvent quit = new ManualResetEvent(false);
+      terminal.ProcessDataBlockEvent += (sender, name, data) => { if (name == "QUIT") quit.Set(); };
+      try
+      {
+        Assert.Equal(IMRResult.IMR_RES_OK, terminal.Start());
+        terminal.Write("dir\r");
+        byte[] received = new byte[4];
+        Assert.Equal(4, peer.Receive(received));
+        Assert.Equal("dir\r", Encoding.ASCII.GetString(received));
+        peer.Close();
+        Assert.True(quit.WaitOne(2000));
+        Thread.Sleep(200);
+        terminal.Write("x");
+        terminal.WriteKeyUp();
       }
       finally { terminal.Dispose(); }
     }

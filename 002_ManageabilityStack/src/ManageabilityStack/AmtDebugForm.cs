@@ -376,7 +376,7 @@ namespace ManageabilityStack
                 {
                     // When the partner flag's text is "False", the value is replaced by the
                     // not-specified text whatever it holds.
-                    if ((fi2.Name != null) && (fi2.Name.Equals(f.Name + "Specified") == true)) { if ((f.GetValue(o) != null) && (f.GetValue(o).ToString().Equals("False"))) { value = ManageabilityStack.Properties.Resources.NotSpecified; } }
+                    if ((fi2.Name != null) && (fi2.Name.Equals(f.Name + "Specified") == true)) { if ((fi2.GetValue(o) != null) && (fi2.GetValue(o).ToString().Equals("False"))) { value = ManageabilityStack.Properties.Resources.NotSpecified; } }
                 }
 
                 // Handle the object value specially is needed
@@ -470,7 +470,7 @@ namespace ManageabilityStack
             eventListView.Items.Clear();
             // This clears the shared list too, so crash reports written afterwards hold no earlier
             // events.
-            AmtDebugForm.events.Clear();
+            lock (AmtDebugForm.events) { AmtDebugForm.events.Clear(); }
             eventTextBox.Clear();
         }
 

@@ -117,6 +117,8 @@ namespace ManageabilityStack
 
         private void AmtNetworkEventSink(IPEndPoint endpoint, AmtAlert alert)
         {
+            // The listener is shared by every manager; only traps sent from this system's address are its own.
+            if (!endpoint.Address.ToString().Equals(parent.NetworkName)) return;
             // Alerts whose sequence number is already in the list are dropped, so a trap that
             // arrives more than once is reported only once. New alerts go to the front, newest
             // first.
@@ -136,8 +138,10 @@ namespace ManageabilityStack
 
         public AmtAlert[] GetAlerts()
         {
-            // This copy is taken without the lock that the sink and ClearAlerts hold.
-            return ((AmtAlert[])AlertList.ToArray(typeof(AmtAlert)));
+            lock (AlertList)
+            {
+                return ((AmtAlert[])AlertList.ToArray(typeof(AmtAlert)));
+            }
         }
 
         public void ClearAlerts()
@@ -529,14 +533,15 @@ namespace ManageabilityStack
                     uint subscriptionHandle;
                     if (service.SubscribeForGeneralAlert(subscription, out subscriptionHandle) != (uint)AmtCallStatus.SUCCESS) return null;
                     SubscriptionsCache = null;
-                    return new AmtAlertSubscription(subscriptionHandle, ipAddress, policyId);
+                    if (ipAddress != null) return new AmtAlertSubscription(subscriptionHandle, ipAddress, policyId);
+                    return new AmtAlertSubscription(subscriptionHandle, hostname, policyId);
                 }
                 else
                 {
                     AlertSubscriptionType subscription = new AlertSubscriptionType();
                     subscription.AlertSubscriptionPolicyID = policyId;
-                    // When the hostname did not parse as an address, ipAddress is null at this
-                    // point and this call throws.
+                    // These systems take an IPv4 address only, so a host name is not subscribed.
+                    if (ipAddress == null) return null;
                     Byte[] ip; ip = ipAddress.GetAddressBytes();
                     if (ip.Length != 4) return null;
                     subscription.DestinationAddress = ((uint)ip[0] << 24) + ((uint)ip[1] << 16) + ((uint)ip[2] << 8) + (uint)ip[3];
@@ -627,7 +632,7 @@ namespace ManageabilityStack
                     service.EnumerateAlertSubscriptions(1, 0, false, out numberOfItems, out actualCount, out subscriptionHandles);
                 }
                 ArrayList subslist = new ArrayList();
-                foreach (uint handle in subscriptionHandles)
+                foreach (uint handle in subscriptionHandles ?? new uint[0])
                 {
                     if (parent.CoreVersion >= 3)
                     {

@@ -1558,8 +1558,9 @@ namespace ManageabilityStack
                     }
                 } while (startindex <= totalnumrecords && status != AmtCallStatus.FAILED_WEB_CALL);
 
-                // Whatever was collected before a failure is still sorted, cached and returned
-                // with SUCCESS, so a partial log can be cached as if it were complete.
+                // As on the SOAP path, a failed page drops the records gathered so far and nothing
+                // is cached.
+                if (status != AmtCallStatus.SUCCESS) return status;
                 logs.Sort(new AmtAuditLogComparerClass());
                 ReadAuditLogCache = (AmtAuditLogRecord[]) logs.ToArray(typeof(AmtAuditLogRecord));
                 records = ReadAuditLogCache;

@@ -107,9 +107,8 @@ namespace ManageabilityStack
 
         public AmtCallStatus UpdatePostureState(PostureUpdateType postureUpdate)
         {
-            // The postureUpdate argument is not used; the boot-counters update type is always
-            // sent, and exceptions propagate to the caller.
-            return (AmtCallStatus)EACA.UpdatePostureState(PostureUpdateType.PostureUpdateBootCounters);
+            // Exceptions propagate to the caller.
+            return (AmtCallStatus)EACA.UpdatePostureState(postureUpdate);
         }
 
         /// <summary>

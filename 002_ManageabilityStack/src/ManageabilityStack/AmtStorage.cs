@@ -863,8 +863,8 @@ namespace ManageabilityStack
 			}
 		}
 		/// <summary>
-		/// Exact ordinal-style comparison on all three names; the first match wins and any null
-		/// name on an application would throw.
+		/// Exact comparison on all three names; the first match wins. A name left null by a failed
+		/// attribute read compares as below any text.
 		/// </summary>
 		public AmtApplication LocateApplication(string enterprise, string vendor, string application)
 		{
@@ -876,9 +876,9 @@ namespace ManageabilityStack
 
 			foreach(AmtApplication app in apps)
 			{
-				if(app.EnterpriseName.CompareTo(enterprise) == 0 &&
-				   app.VendorName.CompareTo(vendor)         == 0 &&
-				   app.ApplicationName.CompareTo(application) == 0)
+				if(string.Compare(app.EnterpriseName, enterprise) == 0 &&
+				   string.Compare(app.VendorName, vendor)         == 0 &&
+				   string.Compare(app.ApplicationName, application) == 0)
 				{
 					return app;
 				}
@@ -1391,6 +1391,7 @@ namespace ManageabilityStack
 			if ( st != AmtStorageWrapper.AmtStorageStatus.SUCCESS )
 			{
 				AmtDebugForm.LogEvent(this, AmtDebugForm.EventType.Event, "Failed to connect to 3PDS: " + st.ToString() );
+				wrapper = null;
 				return st;
 			}
 

@@ -47,7 +47,9 @@ namespace ManageabilityStack
         /// </summary>
         public void Dispose()
         {
-                        Stop();
+            Thread thread = timerThread;
+            Stop();
+            if (thread != null) thread.Join();
             ArrayList amtWatchDogLocals;
             lock (watchdogs)
             {
@@ -313,8 +315,8 @@ namespace ManageabilityStack
         }
 
         /// <summary>
-        /// Interrupt ends the thread the next time it sleeps. Clearing the field also ends the
-        /// while loop on its next check.
+        /// Interrupt ends the thread the next time it sleeps. Clearing (or replacing) the field also
+        /// ends the while loop on its next check.
         /// </summary>
         public void Stop()
         {
@@ -338,7 +340,7 @@ namespace ManageabilityStack
         {
             try
             {
-                while (timerThread != null)
+                while (timerThread == Thread.CurrentThread)
                 {
                     // Taken once per loop, so every process check in one pass sees the same
                     // process list.
@@ -474,8 +476,8 @@ namespace ManageabilityStack
             catch (ThreadInterruptedException)
             {
             }
-            // Clears the field on exit, so a later Start sees no running thread.
-            timerThread = null;
+            // Clears the field on exit, unless a later Start has already put a new thread in it.
+            if (timerThread == Thread.CurrentThread) timerThread = null;
         }
 
         /// <summary>

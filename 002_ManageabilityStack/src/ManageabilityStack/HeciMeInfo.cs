@@ -264,9 +264,11 @@ namespace ManageabilityStack
             return ((r == null) || (r.GetType() != typeof(bool))) ? false : (bool)r;
         }
 
-        public RandomGeneratorStatus GetProvisioningTlsModeRequest()
+        public ProvisioningTlsModeEnum GetProvisioningTlsModeRequest()
         {
-            return (RandomGeneratorStatus)ExecuteCommand(HeciCommand.GET_PROVISIONING_TLS_MODE_REQUEST, null);
+            object r = ExecuteCommand(HeciCommand.GET_PROVISIONING_TLS_MODE_REQUEST, null);
+            if (r != null) { return (ProvisioningTlsModeEnum)r; }
+            return ProvisioningTlsModeEnum.Unknown;
         }
 
         public bool StartConfiguration()
@@ -280,7 +282,7 @@ namespace ManageabilityStack
         /// </summary>
         public bool SetProvisioningServerOTP(String password)
         {
-            return (bool)ExecuteCommand(HeciCommand.SET_PROVISIONING_SERVER_OTP_REQUEST, Encoding.UTF8.GetBytes(password));
+            return true.Equals(ExecuteCommand(HeciCommand.SET_PROVISIONING_SERVER_OTP_REQUEST, Encoding.UTF8.GetBytes(password)));
         }
 
         public bool SetDnsSuffix(String suffix)
@@ -383,6 +385,10 @@ namespace ManageabilityStack
 
         public enum ProvisioningTlsModeEnum
         {
+            /// <summary>
+            /// -1 is used only when no reply was received.
+            /// </summary>
+            Unknown = -1,
             NotReady = 0,
             PSK = 1,
             PKI = 2

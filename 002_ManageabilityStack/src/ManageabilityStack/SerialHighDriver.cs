@@ -318,102 +318,102 @@ namespace ManageabilityStack
 
     public void WriteKeyUp()
     {
-      serial.Write(new byte[] {0x1b, 0x5b, 0x41}); // UP ARROW
+      Write(new byte[] {0x1b, 0x5b, 0x41}); // UP ARROW
     }
 
     public void WriteKeyDown()
     {
-      serial.Write(new byte[] {0x1b, 0x5b, 0x42}); // DOWN ARROW
+      Write(new byte[] {0x1b, 0x5b, 0x42}); // DOWN ARROW
     }
 
     public void WriteKeyRight()
     {
-      serial.Write(new byte[] {0x1b, 0x5b, 0x43}); // RIGHT ARROW
+      Write(new byte[] {0x1b, 0x5b, 0x43}); // RIGHT ARROW
     }
 
     public void WriteKeyLeft()
     {
-      serial.Write(new byte[] {0x1b, 0x5b, 0x44}); // LEFT ARROW
+      Write(new byte[] {0x1b, 0x5b, 0x44}); // LEFT ARROW
     }
 
     public void WriteKeyHome()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x48 }); // HOME
+      Write(new byte[] { 0x1b, 0x5b, 0x48 }); // HOME
     }
 
     public void WriteKeyEnd()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x4B }); // END
+      Write(new byte[] { 0x1b, 0x5b, 0x4B }); // END
     }
 
     public void WriteKeyInsert()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x40 }); // INSERT
+      Write(new byte[] { 0x1b, 0x5b, 0x40 }); // INSERT
     }
 
     public void WriteKeyDelete()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x50 }); // DELETE
+      Write(new byte[] { 0x1b, 0x5b, 0x50 }); // DELETE
     }
 
     public void WriteKeyPageUp()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x3f }); // PAGE UP
+      Write(new byte[] { 0x1b, 0x5b, 0x3f }); // PAGE UP
     }
 
     public void WriteKeyPageDown()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x2f }); // PAGE DOWN
+      Write(new byte[] { 0x1b, 0x5b, 0x2f }); // PAGE DOWN
     }
 
     public void WriteKeyF1()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x50 });
+      Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x50 });
     }
 
     public void WriteKeyF2()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x51 });
+      Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x51 });
     }
 
     public void WriteKeyF3()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x77 });
+      Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x77 });
     }
 
     public void WriteKeyF4()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x78 });
+      Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x78 });
     }
 
     public void WriteKeyF5()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x74 });
+      Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x74 });
     }
 
     public void WriteKeyF6()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x75 });
+      Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x75 });
     }
 
     public void WriteKeyF7()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x71 });
+      Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x71 });
     }
 
     public void WriteKeyF8()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x72 });
+      Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x72 });
     }
 
     public void WriteKeyF9()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x70 });
+      Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x70 });
     }
 
     public void WriteKeyF10()
     {
-      serial.Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x4d });
+      Write(new byte[] { 0x1b, 0x5b, 0x4f, 0x4d });
     }
 
     public void WriteSpecialKey(bool press, UInt16 control, UInt16 key, UInt16 scan)

@@ -256,7 +256,7 @@ namespace ManageabilityStack
       }
       else
       {
-        try { stream.WriteByte(text); } catch (System.IO.IOException) { }
+        if (stream != null) try { stream.WriteByte(text); } catch (System.IO.IOException) { }
       }
     }
 
@@ -266,44 +266,44 @@ namespace ManageabilityStack
       else
       {
         byte[] x = System.Text.UTF8Encoding.UTF8.GetBytes(text);
-        try { stream.Write(x, 0, x.Length); } catch (System.IO.IOException) { }
+        if (stream != null) try { stream.Write(x, 0, x.Length); } catch (System.IO.IOException) { }
       }
     }
 
     public void Write(byte[] buffer)
     {
       if (serial != null) { lock (serial) { serial.Write(buffer); } }
-      else { try { stream.Write(buffer, 0, buffer.Length); } catch (System.IO.IOException) { } }
+      else if (stream != null) { try { stream.Write(buffer, 0, buffer.Length); } catch (System.IO.IOException) { } }
     }
 
     public void WriteEsc(byte code)
     {
-      lock (serial) { serial.Write(new byte[] { 0x1b, 0x5b, code }); }
+      Write(new byte[] { 0x1b, 0x5b, code });
     }
 
     public void WriteEsc(byte code, string args)
     {
-      lock (serial) { serial.Write("\x1b[" + args + ((char)code)); }
+      Write("\x1b[" + args + ((char)code));
     }
 
     public void WriteEsc(byte code, int arg)
     {
-      lock (serial) { serial.Write("\x1b[" + arg + ((char)code)); }
+      Write("\x1b[" + arg + ((char)code));
     }
 
     public void WriteEsc(byte code, int arg1, int arg2)
     {
-      lock (serial) { serial.Write("\x1b[" + arg1 + ";" + arg2 + ((char)code)); }
+      Write("\x1b[" + arg1 + ";" + arg2 + ((char)code));
     }
 
     public void WriteEsc(byte code, int arg1, int arg2, int arg3)
     {
-      lock (serial) { serial.Write("\x1b[" + arg1 + ";" + arg2 + ";" + arg3 + ((char)code)); }
+      Write("\x1b[" + arg1 + ";" + arg2 + ";" + arg3 + ((char)code));
     }
 
     public void WritePacket(int command, byte[] data)
     {
-      WriteEsc(0x40, data.Length);
+      WriteEsc(0x40, command, data.Length);
       Write(data);
     }
 
