@@ -6,6 +6,8 @@ using ManageabilityControls;
 using System.Diagnostics;
 using System.Reflection;
 using System.Drawing;
+using System.Security.Cryptography;
+using System.Text;
 using Hi_Manager.Panels;
 using Hi_Manager.Properties;
 
@@ -22,7 +24,7 @@ namespace Hi_Manager
         /// <summary>
         /// Serializable snapshot of an AmtSystem, stored in the registry under SystemsSettings.
         /// Renaming, removing or retyping its fields can stop previously saved data from loading;
-        /// UpdateTreeView catches that failure and then restores no devices.
+        /// UpdateTreeView catches that failure, restores no devices and keeps the unread list aside.
         /// </summary>
         [Serializable]
         public class AmtSerialSystemSettings
@@ -31,6 +33,7 @@ namespace Hi_Manager
             public string Hostname;
             public int Port;
             public string Username;
+            /// <summary>Protected for the current user (base64); lists saved before that hold the plain text.</summary>
             public string Password;
             public bool Tls;
             public Guid PlatformId;
@@ -54,7 +57,8 @@ namespace Hi_Manager
             public AmtSerialSystemSettings(AmtSystem s)
             {
                 Switchbox = false;
-                Hostname = s.HostName; Port = s.Port; Username = s.Username; Password = s.Password; Tls = s.UseTls;
+                Hostname = s.HostName; Port = s.Port; Username = s.Username; Tls = s.UseTls;
+                if (s.Password != null) Password = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(s.Password), null, DataProtectionScope.CurrentUser));
                 PlatformId = s.PlatformId; AmtRev = s.AmtRev; AmtRevMin = s.AmtRevMin;
                 
                 // The proxy is kept as host and port only. A null ProxyHost means GetSystem
@@ -66,22 +70,26 @@ namespace Hi_Manager
 
             public AmtSystem GetSystem()
             {
-                // A null password means credentials were not kept. Only host, port and user name
-                // are used, and the version, TLS, proxy and tag fields are not applied.
+                // A null password means credentials were not kept; the other fields are applied
+                // either way.
+                AmtSystem retSys;
                 if (Password == null) 
                 {
-                    return new AmtSystem(Hostname, Port, Username, null, false, false);
+                    retSys = new AmtSystem(Hostname, Port, Username, null, false, false);
                 }
                 else
                 {
-                    AmtSystem retSys = new AmtSystem(Hostname, Port, Username, Password, true, false);
-                    retSys.PlatformId = PlatformId; retSys.AmtRev = AmtRev; retSys.AmtRevMin = AmtRevMin;
-                    retSys.UseTls = Tls;
-                    if (ProxyHost != null) { retSys.HttpProxy = new System.Net.WebProxy(ProxyHost, ProxyPort); }
-                    retSys.SocksProxy = SocksProxy;
-                    retSys.Tag = Tag;
-                    return retSys;
+                    string password = Password;
+                    try { password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(Password), null, DataProtectionScope.CurrentUser)); }
+                    catch (Exception) { }   // saved before passwords were protected
+                    retSys = new AmtSystem(Hostname, Port, Username, password, true, false);
                 }
+                retSys.PlatformId = PlatformId; retSys.AmtRev = AmtRev; retSys.AmtRevMin = AmtRevMin;
+                retSys.UseTls = Tls;
+                if (ProxyHost != null) { retSys.HttpProxy = new System.Net.WebProxy(ProxyHost, ProxyPort); }
+                retSys.SocksProxy = SocksProxy;
+                retSys.Tag = Tag;
+                return retSys;
             }
         }
 
@@ -135,7 +143,12 @@ namespace Hi_Manager
                     {
                         al = (ArrayList)Utils.UnserializeBinary(settings);
                     }
-                    catch (Exception) { }
+                    catch (Exception e)
+                    {
+                        // Kept aside, so saving the tree does not overwrite the only copy.
+                        Application.UserAppDataRegistry.SetValue("SystemsSettingsUnread", settings);
+                        MessageBox.Show("The saved device list could not be read; no device is restored.\n" + e.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                     if (al != null)
                     {
                         int i = 0, j = 0;
@@ -348,6 +361,7 @@ namespace Hi_Manager
                     panelSetting.Controls.Clear();
 
                     CurrentPanelControl.Cleanup();
+                    ((Control)CurrentPanelControl).Dispose();
                     CurrentPanelControl = (PanelInterface)Activator.CreateInstance(newPanelType);
 
                     ((UserControl)CurrentPanelControl).Dock = DockStyle.Fill;
@@ -550,7 +564,14 @@ namespace Hi_Manager
                 string content = string.Format("Do you want to remove group \"{0}\"? \nDevices in this group will also be removed.", treeView.SelectedNode.Text);
                 // Cancelling leaves the group and its devices as they are.
                 if (MessageBox.Show(this, content, "Remove Group", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) != DialogResult.OK) return;
-                // Remove group
+                // Remove group, its devices disconnected as when one is removed
+                foreach (TreeNode device in treeView.SelectedNode.Nodes)
+                {
+                    AmtSystem sys = (AmtSystem)device.Tag;
+                    TerminalForm.DisposeRemotingForm(sys);
+                    sys.OnStateChanged -= new AmtSystem.ObjectStateHandler(SystemStateChangedHandler);
+                    sys.Dispose();
+                }
                 treeView.SelectedNode.Nodes.Clear();
                 treeView.SelectedNode.Remove();
             } 
@@ -604,6 +625,7 @@ namespace Hi_Manager
                 TerminalForm.DisposeRemotingForm(sys);
                 sys.Disconnect();
                 sys.OnStateChanged -= new AmtSystem.ObjectStateHandler(SystemStateChangedHandler);
+                sys.Dispose();
                 treeView.SelectedNode.Remove();
                 SaveSettings();
             }
@@ -880,8 +902,7 @@ namespace Hi_Manager
                 {
                     btnEventLog.Enabled = true;
                     // The alarm clock is enabled only for core version 5.1 or later.
-                    if (sys.CoreVersion >= 5.1f)
-                        btnAlarmClock.Enabled = true;
+                    btnAlarmClock.Enabled = (sys.CoreVersion >= 5.1f);
                     
                     btnPatchRecovery.Enabled = true;
                     btnKVM.Enabled = true;

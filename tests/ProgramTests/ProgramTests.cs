@@ -80,6 +80,8 @@ namespace ProgramTests
             ((ArrayList)bench.Tag)[2] = new ArrayList { new ArrayList { false, 0, at, 5 } };
             form.SaveSettings();
             form.Dispose();
+            // The password is not kept as it was typed.
+            Assert.DoesNotContain("Tree-P@ss1", System.Text.Encoding.UTF8.GetString((byte[])Application.UserAppDataRegistry.GetValue("SystemsSettings")));
 
             MainForm again = Desk.Open();
             Assert.Equal(new[] { "Group A", "Lab" }, again.treeView.Nodes.Cast<TreeNode>().Select(n => n.Text));
@@ -93,10 +95,24 @@ namespace ProgramTests
             ArrayList job = (ArrayList)((ArrayList)((ArrayList)restored.Tag)[1])[0];
             Assert.Equal(new object[] { true, 1, at, 2 }, job.ToArray());
             Assert.Equal(5, ((ArrayList)((ArrayList)((ArrayList)restored.Tag)[2])[0])[3]);
-            // A password not to be remembered is not stored.
+            // A password not to be remembered is not stored; the device keeps its name.
+            Assert.Equal("Spare", devices[1].Text);
             Assert.Equal("127.0.0.40", ((AmtSystem)devices[1].Tag).HostName);
             Assert.Null(((AmtSystem)devices[1].Tag).Password);
             again.Dispose();
+        }
+
+        [Fact]
+        public void UnreadableDeviceListIsKeptAside()
+        {
+            Application.UserAppDataRegistry.SetValue("GroupName", Utils.SerializeBinary(new ArrayList { "Lab" }));
+            Application.UserAppDataRegistry.SetValue("GroupNodeNumber", Utils.SerializeBinary(new ArrayList { 1 }));
+            Application.UserAppDataRegistry.SetValue("SystemsSettings", new byte[] { 1, 2, 3 });
+            MainForm form = null;
+            Assert.StartsWith("The saved device list could not be read", Desk.Answer(() => form = Desk.Open()));
+            form.SaveSettings();
+            form.Dispose();
+            Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])Application.UserAppDataRegistry.GetValue("SystemsSettingsUnread"));
         }
 
         [Fact]
@@ -163,6 +179,25 @@ namespace ProgramTests
             Assert.Equal("Bench", again.treeView.Nodes[1].Nodes[0].Text);
             again.Dispose();
         }
+
+        [Fact]
+        public void DeviceIsRenamedInTheListItWasClickedIn()
+        {
+            MainForm form = Desk.Open();
+            AddGroup(form, "Lab");
+            AddDevice(form, form.treeView.Nodes[0], "Bench", "127.0.0.40", true);
+            AddDevice(form, form.treeView.Nodes[1], "Spare", "127.0.0.40", true);
+            Desk.Call(form, "btnGroupManage_Click");
+            GroupManagePanel panel = Desk.Panel<GroupManagePanel>(form);
+            ListView first = Desk.Find<ListView>(panel, "listViewGroup1"), second = Desk.Find<ListView>(panel, "listViewGroup2");
+            first.Items[0].Selected = true;
+            second.Items[0].Selected = true;
+            Desk.Call(panel, "listViewGroup2_MouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+            Desk.Answer(() => Desk.Call(panel, "renameDeviceToolStripMenuItem_Click"), "AddGroupForm", fill: f => ((AddGroupForm)f).group_name = "Desk");
+            Assert.Equal("Bench", form.treeView.Nodes[0].Nodes[0].Text);
+            Assert.Equal("Desk", form.treeView.Nodes[1].Nodes[0].Text);
+            form.Dispose();
+        }
     }
 
     public class DiscoveryTests : Desk, IClassFixture<DiscoveryDevices>
@@ -226,6 +261,18 @@ namespace ProgramTests
 
             button.PerformClick();
             Assert.True(Desk.Until(() => system.State == AmtSystemObjState.Idle && button.Text == "Connect"));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void RemovedGroupDisconnectsItsDevices()
+        {
+            MainForm form = Desk.Open();
+            AmtSystem system = devices.Join(form);
+            Assert.Equal(AmtSystemObjState.Connected, system.State);
+            form.treeView.SelectedNode = form.treeView.Nodes[0];
+            Desk.Answer(() => Desk.Call(form, "btnRemoveGroup_Click"));
+            Assert.Equal(AmtSystemObjState.Idle, system.State);
             form.Dispose();
         }
 
@@ -367,11 +414,12 @@ namespace ProgramTests
         public void GroupJobPowersEveryMemberOn()
         {
             MainForm form = Desk.Open();
+            form.AddComputer(new AmtSystem("127.0.0.50", 16992, StandIn.User, null, false, false), form.treeView.Nodes[0]);   // a member that is not connected
             AmtSystem first = devices.Join(form, 0), second = devices.Join(form, 1);
             devices.Device(0).One("CIM_AssociatedPowerManagementService")["PowerState"] = "8";
             devices.Device(1).One("CIM_AssociatedPowerManagementService")["PowerState"] = "8";
             Desk.Until(() => DateTime.Now.Second < 50, 15);
-            form.treeView.SelectedNode = form.treeView.Nodes[0].Nodes[0];
+            form.treeView.SelectedNode = form.treeView.Nodes[0].Nodes[1];
             Desk.Answer(() => Desk.Call(form, "btnSchedule_Click"));
             SchedulePanel panel = Desk.Panel<SchedulePanel>(form);
             DateTime device;

@@ -222,7 +222,7 @@ namespace Hi_Manager.Panels
 
                     if (battery.DesignCapacity != 0)
                     {
-                        s.Append(InfoTextAdd("Design Capacity", string.Format("{0} mVolts", battery.DesignCapacity.ToString())));
+                        s.Append(InfoTextAdd("Design Capacity", string.Format("{0} mWatt-hours", battery.DesignCapacity.ToString())));
                     }
                     else
                     {
@@ -259,7 +259,7 @@ namespace Hi_Manager.Panels
                         s.Append(InfoTextAdd("Maximum Error In Battery Data", "Unknown"));
                     }
 
-                    s.Append(InfoTextAdd("SBDS SerialNumber", battery.SerialNumber));
+                    s.Append(InfoTextAdd("Serial Number", battery.SerialNumber));
                     s.Append(InfoTextAdd("SBDS Version Number", battery.SBDSVersionNumber));
                     s.Append(InfoTextAdd("Location", battery.Location));
                     s.Append(InfoTextAdd("Manufacturer", battery.Manufacturer));

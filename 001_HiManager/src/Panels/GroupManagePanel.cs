@@ -151,7 +151,10 @@ namespace Hi_Manager.Panels
         {
             if (e.Button == MouseButtons.Right)
                 if (listViewGroup1.SelectedIndices.Count != 0)
+                {
+                    contextMenuStrip.Tag = listViewGroup1;
                     contextMenuStrip.Show(Cursor.Position);
+                }
         }
 
         /// <summary>
@@ -170,7 +173,7 @@ namespace Hi_Manager.Panels
                 // These are the source list's selected indexes from when the drag started. They
                 // are read as the index into the source group.
                 ListView.SelectedIndexCollection indexes = (ListView.SelectedIndexCollection)e.Data.GetData(typeof(ListView.SelectedIndexCollection));
-                if (comboBoxGroup2.SelectedIndex != -1 && comboBoxGroup1.SelectedIndex != comboBoxGroup2.SelectedIndex)
+                if (indexes != null && comboBoxGroup2.SelectedIndex != -1 && comboBoxGroup1.SelectedIndex != comboBoxGroup2.SelectedIndex)
                 {
                     foreach (int i in indexes)
                     {
@@ -203,7 +206,10 @@ namespace Hi_Manager.Panels
         {
             if (e.Button == MouseButtons.Right)
                 if (listViewGroup2.SelectedIndices.Count != 0)
+                {
+                    contextMenuStrip.Tag = listViewGroup2;
                     contextMenuStrip.Show(Cursor.Position);
+                }
         }
 
         private void listViewGroup2_DragEnter(object sender, DragEventArgs e)
@@ -217,7 +223,7 @@ namespace Hi_Manager.Panels
             {
                 ListView.SelectedIndexCollection indexes = (ListView.SelectedIndexCollection)e.Data.GetData(typeof(ListView.SelectedIndexCollection));
 
-                if (comboBoxGroup1.SelectedIndex != -1 && comboBoxGroup1.SelectedIndex != comboBoxGroup2.SelectedIndex)
+                if (indexes != null && comboBoxGroup1.SelectedIndex != -1 && comboBoxGroup1.SelectedIndex != comboBoxGroup2.SelectedIndex)
                 {
                     foreach (int i in indexes)
                     {
@@ -243,8 +249,8 @@ namespace Hi_Manager.Panels
         }
 
         /// <summary>
-        /// The dialog's group_name is used as the new device name. If both lists have a selection,
-        /// list 1 wins.
+        /// The dialog's group_name is used as the new device name, for the list the menu was opened
+        /// on (list 1 when both have a selection and the menu was opened elsewhere).
         /// </summary>
         private void renameDeviceToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -254,7 +260,7 @@ namespace Hi_Manager.Panels
                 if (grform.ShowDialog(this) == DialogResult.OK)
                 {
                     // MultiSelect is off, so index 0 is the only selected item.
-                    if (listViewGroup1.SelectedIndices.Count != 0)
+                    if (listViewGroup1.SelectedIndices.Count != 0 && contextMenuStrip.Tag != listViewGroup2)
                     {
                         ((System.Collections.ArrayList)(((ManageabilityStack.AmtSystem)mainform.treeView.Nodes[comboBoxGroup1.SelectedIndex].Nodes[listViewGroup1.SelectedIndices[0]].Tag).Tag))[0] = grform.group_name;
                         // The Tag slot and the tree node text are both updated so the tree and the

@@ -177,11 +177,12 @@ namespace Hi_Manager.Panels
                             {
                                 // redirectionPort is false here, so this turns the listener on
                                 // before any TerminalForm is created. A WebException ends the
-                                // handler and leaves the buttons as they were.
+                                // handler with the buttons off, as this computer has no form.
                                 computer.Redirection.SetRedirectionListenerState(!redirectionPort);
                             }
                             catch (WebException)
                             {
+                                btnPowerOn.Enabled = btnPowerOff.Enabled = btnReset.Enabled = false;
                                 return;
                             }
                         }
@@ -213,6 +214,10 @@ namespace Hi_Manager.Panels
                             {
                                 CurrentPowerState = AmtPowerStates.Nostate;
                             }
+                        }
+                        else
+                        {
+                            CurrentPowerState = AmtPowerStates.Nostate;
                         }
 
 

@@ -76,8 +76,9 @@ namespace Hi_Manager.Panels
                 }
                 catch (System.Net.WebException exp)
                 {
-                    // If switching the listener on fails, Setup stops here. No terminal form is
-                    // created, the clock is not read and no rows are built.
+                    // If switching the listener on fails, Setup says so and stops here. No terminal
+                    // form is created, the clock is not read and no rows are built.
+                    MessageBox.Show(exp.Message, "KVM Redirection", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
             }
@@ -894,10 +895,9 @@ namespace Hi_Manager.Panels
                 foreach (TreeNode node in root.Nodes)
                 {
                     computer_child = (AmtSystem)node.Tag;
-                    // The first member that is null, unresolved or without Remote ends the whole
-                    // loop, and members after it in the tree get no command.
+                    // A member that is null, unresolved or without Remote is skipped.
                     if ((computer_child == null) || (computer_child.State != AmtSystemObjState.Resolved) || (computer_child.Remote == null))
-                        return;
+                        continue;
                     if (computer_child.ControlForm != null)
                         ((TerminalForm)computer_child.ControlForm).StopSerial();
                     System.Threading.Thread.Sleep(100);
@@ -914,10 +914,9 @@ namespace Hi_Manager.Panels
                 foreach (TreeNode node in root.Nodes)
                 {
                     computer_child = (AmtSystem)node.Tag;
-                    // The first member that is null, unresolved or without Remote ends the whole
-                    // loop, and members after it in the tree get no command.
+                    // A member that is null, unresolved or without Remote is skipped.
                     if ((computer_child == null) || (computer_child.State != AmtSystemObjState.Resolved) || (computer_child.Remote == null))
-                        return;
+                        continue;
 
                     if (computer_child.RedirectorWrapper.RedirectActive == true)
                         computer_child.RedirectorWrapper.StopRedirect();
