@@ -542,20 +542,23 @@ namespace ManageabilityStack
             saveFileDialog.OverwritePrompt = true;
             if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
             {
+                // A file of its own, so a stream to a file that is running goes on.
+                FileStream saveStream;
+                bool saveCsv;
                 try
                 {
-                    OutputFileStream = new System.IO.FileStream(saveFileDialog.FileName, System.IO.FileMode.Create);
+                    saveStream = new System.IO.FileStream(saveFileDialog.FileName, System.IO.FileMode.Create);
                     FileInfo fi = new FileInfo(saveFileDialog.FileName);
-                    OutputFileStreamCsv = (String.Compare(fi.Extension, ".csv", true) == 0);
+                    saveCsv = (String.Compare(fi.Extension, ".csv", true) == 0);
                 }
-                catch (Exception) { MessageBox.Show(this, "Unable to open file", "Save Events", MessageBoxButtons.OK, MessageBoxIcon.Error); OutputFileStream = null; return; }
+                catch (Exception) { MessageBox.Show(this, "Unable to open file", "Save Events", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
 
                 // Rows are written in list order, newest first.
                 foreach (ListViewItem lvi in eventListView.Items)
                 {
                     AmtDebugForm.LogEventClass e2 = (AmtDebugForm.LogEventClass)lvi.Tag;
 
-                    if (OutputFileStreamCsv == true)
+                    if (saveCsv == true)
                     {
                         string headerPlainText = "";
                         string bodyPlainText = "";
@@ -566,20 +569,17 @@ namespace ManageabilityStack
                         string line = string.Format("{0}, {1}, {2}, {3}\r\n", e2.time.ToString(), e2.type.ToString(), headerPlainText, bodyPlainText);
 
                         byte[] buf = System.Text.Encoding.UTF8.GetBytes(line);
-                        OutputFileStream.Write(buf, 0, buf.Length);
-                        OutputFileStream.Flush();
+                        saveStream.Write(buf, 0, buf.Length);
+                        saveStream.Flush();
                     }
                     else
                     {
                         byte[] buf = System.Text.Encoding.UTF8.GetBytes(e2.ToLogFileString());
-                        OutputFileStream.Write(buf, 0, buf.Length);
-                        OutputFileStream.Flush();
+                        saveStream.Write(buf, 0, buf.Length);
+                        saveStream.Flush();
                     }
                 }
-                // The file is closed and the field cleared, which ends any streaming that was
-                // running.
-                OutputFileStream.Close();
-                OutputFileStream = null;
+                saveStream.Close();
             }
         }
 

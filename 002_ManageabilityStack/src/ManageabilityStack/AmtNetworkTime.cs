@@ -126,9 +126,10 @@ namespace ManageabilityStack
             else
             {
                 uint ltime;
-                // The read status is ignored here, so a failed read still proceeds to the set with
-                // whatever ltime holds, and exceptions propagate.
-                service.GetLowAccuracyTimeSynch(out ltime);
+                // As on the WS-Management path, a failed read returns its status; exceptions
+                // propagate.
+                AmtCallStatus ret = (AmtCallStatus)service.GetLowAccuracyTimeSynch(out ltime);
+                if (ret != AmtCallStatus.SUCCESS) return ret;
 
                 uint ntime = Utils.DateToClock(newtime);
             

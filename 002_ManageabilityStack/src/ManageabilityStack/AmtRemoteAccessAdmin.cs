@@ -364,13 +364,13 @@ namespace ManageabilityStack
             {
                 bool enabled;
                 AmtRemoteAccessServer[] serversRef;
-                GetRemoteServers(out serversRef);
+                if (GetRemoteServers(out serversRef) != AmtCallStatus.SUCCESS) return;
                 AmtRemoteAccessPolicy[] policiesRef;
-                GetRemoteAccessPolicies(out policiesRef);
+                if (GetRemoteAccessPolicies(out policiesRef) != AmtCallStatus.SUCCESS) return;
                 // Loads both sources, so the cache is filled for both entries.
                 GetUserInitiatedInterfaceConfiguration(0u, out enabled);
                 GetUserInitiatedInterfaceConfiguration(1u, out enabled);
-                // Set only when every fetch completes without throwing. A failed fetch leaves
+                // Set only when both lists were read and no fetch threw. A failed fetch leaves
                 // cached false, and the exception is swallowed.
                 cached = true;
             }

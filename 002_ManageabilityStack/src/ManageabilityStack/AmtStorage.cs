@@ -954,9 +954,8 @@ namespace ManageabilityStack
 				UInt16          			MaxMembersPerGroup               = 0;
 				uint	        			MaxNonPartnerTotalAllocationSize = 0;
 
-				// The status is ignored; on failure the zeroed outputs are cached as real limits
-				// until ClearCache or ClearAttributesCache is called.
-				WSMAN_GetGlobalStorageAttributes(
+				// A failed read returns null and caches nothing.
+				if (WSMAN_GetGlobalStorageAttributes(
 						out TotalStorage,
 						out TotalAllocatedStorage,
 						out MaxPartnerStorage,
@@ -967,7 +966,7 @@ namespace ManageabilityStack
 						out MaxEaclEntries,
 						out MaxGroupsPerBlock,
 						out MaxMembersPerGroup,
-						out MaxNonPartnerTotalAllocationSize);
+						out MaxNonPartnerTotalAllocationSize) != AmtCallStatus.SUCCESS) return null;
 					
 
 				GlobalStorageAttributesType newGlobalStorageAttributesType = new GlobalStorageAttributesType();
@@ -1289,8 +1288,8 @@ namespace ManageabilityStack
 		}
 
 		/// <summary>
-		/// The caller's object is updated and stored in the per-handle table even if the remote
-		/// update failed.
+		/// The caller's object is updated and stored in the per-handle table only when the remote
+		/// update succeeded; otherwise null is returned.
 		/// </summary>
 		public AmtStorageAlloc UpdateStorageFpaclEntry(AmtStorageAlloc entry, uint newSize)
 		{
@@ -1298,15 +1297,17 @@ namespace ManageabilityStack
 				return null;
 
 			StorageAllocationsCache = null;
+			AmtCallStatus status;
 			if(system.WsMan != null)
 			{
-				WSMAN_UpdateStorageFpaclEntry(entry.Handle, newSize);
+				status = WSMAN_UpdateStorageFpaclEntry(entry.Handle, newSize);
 			}
 			else
 			{
-				storageAdministrationService.UpdateStorageFpaclEntry(entry.Handle,
+				status = (AmtCallStatus)storageAdministrationService.UpdateStorageFpaclEntry(entry.Handle,
 																	 newSize);
 			}
+			if (status != AmtCallStatus.SUCCESS) return null;
 			entry.TotalAllocationSize = newSize;
 			storageAllocationsCache[entry.Handle] = entry;
 			return entry;

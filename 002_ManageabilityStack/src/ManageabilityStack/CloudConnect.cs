@@ -126,7 +126,7 @@ namespace ManageabilityStack
                     }
                 case HeciCommands.SET_ACTIVE_PROFILE_RESPONSE_COMMAND:
                     {
-                        return true;
+                        return (BitConverter.ToInt32(data, 12) == 0);
                     }
                 case HeciCommands.UNENROLL_RESPONSE_COMMAND:
                     {
@@ -206,10 +206,8 @@ namespace ManageabilityStack
                 }
                 byte[] data = mem.ToArray();
                 SendCommand(HeciCommands.SET_ACTIVE_PROFILE_REQUEST_COMMAND, data);
-                // The reply is read to keep the stream in step, but its content is not checked.
-                // True is returned whenever no exception occurs.
-                ReadCommand();
-                return true;
+                // True only when the firmware answers the request with a success status.
+                return true.Equals(ReadCommand());
             }
             finally { System.Threading.Monitor.Exit(commandMutex); }
         }
@@ -235,7 +233,7 @@ namespace ManageabilityStack
             try
             {
                 this.SendCommand(HeciCommands.OPEN_USER_INITIATED_CONNECTION_REQUEST_COMMAND, null);
-                return (bool)ReadCommand();
+                return true.Equals(ReadCommand());
             }
             finally { System.Threading.Monitor.Exit(commandMutex); }
         }
@@ -247,7 +245,7 @@ namespace ManageabilityStack
             try
             {
                 this.SendCommand(HeciCommands.CLOSE_USER_INITIATED_CONNECTION_REQUEST_COMMAND, null);
-                return (bool)ReadCommand();
+                return true.Equals(ReadCommand());
             }
             finally { System.Threading.Monitor.Exit(commandMutex); }
         }

@@ -149,11 +149,10 @@ namespace ManageabilityStack
                         if (status != HeciWrapper.AMTSTATUS.SUCCESS) return null;
                         string username = Encoding.UTF8.GetString(buffer, 16, 33);
                         int i = username.IndexOf('\0');
-                        // A NUL at index 0 is not trimmed, because the check is i > 0.
-                        if (i > 0) { username = username.Substring(0, i); }
+                        if (i >= 0) { username = username.Substring(0, i); }
                         string password = Encoding.UTF8.GetString(buffer, 49, 33);
                         i = password.IndexOf('\0');
-                        if (i > 0) { password = password.Substring(0, i); }
+                        if (i >= 0) { password = password.Substring(0, i); }
                         return new String[] { username, password };
                     // The raw status is returned so that the caller sees why the firmware refused.
                     case HeciCommand.UNPROVISION_RESPONSE:
@@ -246,7 +245,7 @@ namespace ManageabilityStack
 
         public bool GenerateRandomSeed()
         {
-            return (bool)ExecuteCommand(HeciCommand.GENERATE_RNG_SEED_REQUEST, null);
+            return true.Equals(ExecuteCommand(HeciCommand.GENERATE_RNG_SEED_REQUEST, null));
         }
 
         public RandomGeneratorStatus GetRandomGeneratorStatus()
@@ -273,7 +272,7 @@ namespace ManageabilityStack
 
         public bool StartConfiguration()
         {
-            return (bool)ExecuteCommand(HeciCommand.START_CONFIGURATION_REQUEST, null);
+            return true.Equals(ExecuteCommand(HeciCommand.START_CONFIGURATION_REQUEST, null));
         }
 
         /// <summary>
@@ -287,7 +286,7 @@ namespace ManageabilityStack
 
         public bool SetDnsSuffix(String suffix)
         {
-            return (bool)ExecuteCommand(HeciCommand.SET_DNS_SUFFIX_REQUEST, Encoding.UTF8.GetBytes(suffix));
+            return true.Equals(ExecuteCommand(HeciCommand.SET_DNS_SUFFIX_REQUEST, Encoding.UTF8.GetBytes(suffix)));
         }
 
         public MeHashEntry[] EnumerateHashHandles()
@@ -309,6 +308,7 @@ namespace ManageabilityStack
                     // Each handle takes one more round trip to the firmware, and the handle is
                     // stored on the entry because the reply does not carry it.
                     MeHashEntry entry = GetHashEntry(h);
+                    if (entry == null) continue;   // no reply for this handle
                     entry.Handle = h;
                     handles.Add(entry);
                 }
