@@ -851,7 +851,7 @@ namespace Hi_Manager.Panels
         /// </summary>
         private void SaveSettings()
         {
-            ((ArrayList)computer.Tag)[1] = (ArrayList)deviceScheduleSetting;
+            ((ArrayList)computer.Tag)[1] = deviceScheduleSetting;
             mainform.SaveSettings();
             UpdatePanel();
         }

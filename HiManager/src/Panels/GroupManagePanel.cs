@@ -111,10 +111,9 @@ namespace Hi_Manager.Panels
             {
                 foreach (int i in listViewGroup1.SelectedIndices)
                 {
-                    TreeNode node = new TreeNode();
                     // A TreeNode can belong to only one collection at a time. A clone is therefore
                     // added to the target before the original is removed.
-                    node = (TreeNode)(mainform.treeView.Nodes[comboBoxGroup1.SelectedIndex].Nodes[i]).Clone();
+                    TreeNode node = (TreeNode)(mainform.treeView.Nodes[comboBoxGroup1.SelectedIndex].Nodes[i]).Clone();
                     mainform.treeView.Nodes[comboBoxGroup2.SelectedIndex].Nodes.Add(node);
                     mainform.treeView.Nodes[comboBoxGroup2.SelectedIndex].ExpandAll();
                     mainform.treeView.Nodes[comboBoxGroup1.SelectedIndex].Nodes[i].Remove();
@@ -134,8 +133,7 @@ namespace Hi_Manager.Panels
             {
                 foreach (int i in listViewGroup2.SelectedIndices)
                 {
-                    TreeNode node = new TreeNode();
-                    node=(TreeNode) (mainform.treeView.Nodes[comboBoxGroup2.SelectedIndex].Nodes[i]).Clone();
+                    TreeNode node = (TreeNode)(mainform.treeView.Nodes[comboBoxGroup2.SelectedIndex].Nodes[i]).Clone();
                     mainform.treeView.Nodes[comboBoxGroup1.SelectedIndex].Nodes.Add(node);
                     mainform.treeView.Nodes[comboBoxGroup1.SelectedIndex].ExpandAll();
                     mainform.treeView.Nodes[comboBoxGroup2.SelectedIndex].Nodes[i].Remove();
@@ -177,8 +175,7 @@ namespace Hi_Manager.Panels
                 {
                     foreach (int i in indexes)
                     {
-                        TreeNode node = new TreeNode();
-                        node = (TreeNode)(mainform.treeView.Nodes[comboBoxGroup2.SelectedIndex].Nodes[i]).Clone();
+                        TreeNode node = (TreeNode)(mainform.treeView.Nodes[comboBoxGroup2.SelectedIndex].Nodes[i]).Clone();
                         mainform.treeView.Nodes[comboBoxGroup1.SelectedIndex].Nodes.Add(node);
                         mainform.treeView.Nodes[comboBoxGroup1.SelectedIndex].ExpandAll();
                         mainform.treeView.Nodes[comboBoxGroup2.SelectedIndex].Nodes[i].Remove();
@@ -227,8 +224,7 @@ namespace Hi_Manager.Panels
                 {
                     foreach (int i in indexes)
                     {
-                        TreeNode node = new TreeNode();
-                        node = (TreeNode)(mainform.treeView.Nodes[comboBoxGroup1.SelectedIndex].Nodes[i]).Clone();
+                        TreeNode node = (TreeNode)(mainform.treeView.Nodes[comboBoxGroup1.SelectedIndex].Nodes[i]).Clone();
                         mainform.treeView.Nodes[comboBoxGroup2.SelectedIndex].Nodes.Add(node);
                         mainform.treeView.Nodes[comboBoxGroup2.SelectedIndex].ExpandAll();
                         mainform.treeView.Nodes[comboBoxGroup1.SelectedIndex].Nodes[i].Remove();

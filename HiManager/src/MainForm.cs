@@ -114,23 +114,23 @@ namespace Hi_Manager
         void UpdateTreeView()
         {
             TreeNode node = null;
-            byte[] obj_GName = null;
-            byte[] node_tag = null;
+            byte[] groupNameData = null;
+            byte[] nodeNumberData = null;
 
             try
             {
-                obj_GName = (byte[])Application.UserAppDataRegistry.GetValue("GroupName", null);
-                node_tag = (byte[])Application.UserAppDataRegistry.GetValue("GroupNodeNumber", null);
+                groupNameData = (byte[])Application.UserAppDataRegistry.GetValue("GroupName", null);
+                nodeNumberData = (byte[])Application.UserAppDataRegistry.GetValue("GroupNodeNumber", null);
             }
             catch{
-                obj_GName = null; node_tag = null;
+                groupNameData = null; nodeNumberData = null;
             }
-            ArrayList ObjGroupName = (ArrayList)Utils.UnserializeBinary(obj_GName);
-            ArrayList TagNodeNumber = (ArrayList)Utils.UnserializeBinary(node_tag);
+            ArrayList groupNames = (ArrayList)Utils.UnserializeBinary(groupNameData);
+            ArrayList groupNodeNumbers = (ArrayList)Utils.UnserializeBinary(nodeNumberData);
 
-            if (obj_GName != null && node_tag != null && (ObjGroupName.Count > 0 && TagNodeNumber.Count > 0))
+            if (groupNameData != null && nodeNumberData != null && (groupNames.Count > 0 && groupNodeNumbers.Count > 0))
             {
-                foreach (string s in ObjGroupName)
+                foreach (string s in groupNames)
                 {
                     node = new TreeNode(s, 0, 0);
                     treeView.Nodes.Add(node);
@@ -160,7 +160,7 @@ namespace Hi_Manager
                             // that groups with a count of zero are skipped. With counts [2, 0, 1],
                             // entries 0 and 1 go to group 0, and entry 2 skips group 1 and lands
                             // in group 2.
-                            while (i == (int)TagNodeNumber[j])
+                            while (i == (int)groupNodeNumbers[j])
                             {
                                 j++;
                                 i = 0;
@@ -319,19 +319,19 @@ namespace Hi_Manager
             Application.UserAppDataRegistry.SetValue("SystemsSettings", system_settings);
 
 
-            ArrayList list1 = new ArrayList();
-            ArrayList list2 = new ArrayList();
+            ArrayList groupNames = new ArrayList();
+            ArrayList groupNodeNumbers = new ArrayList();
             foreach (TreeNode i in treeView.Nodes)
             {
-                list1.Add(i.Text);
+                groupNames.Add(i.Text);
                 // UpdateTreeView assumes each group's count equals the number of settings written
                 // for that group above, in the same tree order. The three registry values must
                 // stay in step.
-                list2.Add(i.Nodes.Count);
+                groupNodeNumbers.Add(i.Nodes.Count);
             }
-            system_settings = Utils.SerializeBinary(list1);
+            system_settings = Utils.SerializeBinary(groupNames);
             Application.UserAppDataRegistry.SetValue("GroupName", system_settings);
-            system_settings = Utils.SerializeBinary(list2);
+            system_settings = Utils.SerializeBinary(groupNodeNumbers);
             Application.UserAppDataRegistry.SetValue("GroupNodeNumber", system_settings);
 
         }
