@@ -52,34 +52,34 @@ namespace ManageabilityStack {
         private System.Threading.SendOrPostCallback GetDefaultPolicyOperationCompleted;
 
         protected object[] Invoke(string methodName, object[] parameters) {
-            bool result = false;
-            object[] ret = null;
+            bool success = false;
+            object[] results = null;
             
-            AmtDebugForm.LogWebCall(this.Url, methodName, parameters, ret);
+            AmtDebugForm.LogWebCall(this.Url, methodName, parameters, results);
             
             try {
-                ret = base.Invoke(methodName, parameters);
-                result = true;
+                results = base.Invoke(methodName, parameters);
+                success = true;
             } catch(System.Net.WebException) {
                 AmtDebugForm.LogEvent(this, AmtDebugForm.EventType.CallWarning, methodName);
             }
             
-            if (!result) {     
+            if (!success) {     
                 try {
-                    ret = base.Invoke(methodName, parameters);
-                    result = true;
+                    results = base.Invoke(methodName, parameters);
+                    success = true;
                 } catch(System.Net.WebException e) {
                     AmtDebugForm.LogEvent(this, AmtDebugForm.EventType.CallFailed, methodName);
                     AmtDebugForm.LogException(this, e);
                 }
             }
             
-            if (!result) {               
-                ret = base.Invoke(methodName, parameters);
+            if (!success) {               
+                results = base.Invoke(methodName, parameters);
             }
 
-            AmtDebugForm.LogWebCall(this.Url, methodName, parameters, ret);
-            return ret;
+            AmtDebugForm.LogWebCall(this.Url, methodName, parameters, results);
+            return results;
         }
 
         public CircuitBreakerService(string hostname) {

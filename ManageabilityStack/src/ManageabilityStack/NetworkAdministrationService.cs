@@ -53,14 +53,14 @@ namespace ManageabilityStack {
         
         protected new System.Object[] Invoke(string methodName, System.Object[] parameters)
         {
-            bool Sucess = false;
+            bool success = false;
             object[] results = null;
             AmtDebugForm.LogWebCall(Url, methodName, parameters, results);
             // first call to AMT
             try
             {
                 results = base.Invoke(methodName, parameters);
-                Sucess = true;
+                success = true;
             }
             catch (System.Net.WebException)
             {
@@ -68,12 +68,12 @@ namespace ManageabilityStack {
             }
             
             // give the first call a second chance
-            if (!Sucess)
+            if (!success)
             {
                 try
                 {
                     results = base.Invoke(methodName, parameters);
-                    Sucess = true;
+                    success = true;
                 }
                 catch (System.Net.WebException e)
                 {
@@ -83,7 +83,7 @@ namespace ManageabilityStack {
             }
              
             // third call
-            if (!Sucess)
+            if (!success)
             {
                     results = base.Invoke(methodName, parameters);
             }

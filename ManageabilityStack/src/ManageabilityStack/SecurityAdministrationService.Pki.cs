@@ -32,10 +32,10 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     /// </summary>
     private void OnEnumerateTrustedRootCertificatesOperationCompleted(object arg) {
         if ((this.EnumerateTrustedRootCertificatesCompleted != null)) {
-            System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            // The base Invoke completion args are repackaged into the operation-specific type so
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            // The base Invoke completion invokeArgs are repackaged into the operation-specific type so
             // that subscribers can read typed results.
-            this.EnumerateTrustedRootCertificatesCompleted(this, new EnumerateTrustedRootCertificatesCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            this.EnumerateTrustedRootCertificatesCompleted(this, new EnumerateTrustedRootCertificatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -96,8 +96,8 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     /// </summary>
     private void OnSetTrustedFqdnCNOperationCompleted(object arg) {
         if ((this.SetTrustedFqdnCNCompleted != null)) {
-            System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.SetTrustedFqdnCNCompleted(this, new SetTrustedFqdnCNCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.SetTrustedFqdnCNCompleted(this, new SetTrustedFqdnCNCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -142,8 +142,8 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     
     private void OnGetTrustedFqdnCNOperationCompleted(object arg) {
         if ((this.GetTrustedFqdnCNCompleted != null)) {
-            System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.GetTrustedFqdnCNCompleted(this, new GetTrustedFqdnCNCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.GetTrustedFqdnCNCompleted(this, new GetTrustedFqdnCNCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -183,8 +183,8 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     
     private void OnSetCRLOperationCompleted(object arg) {
         if ((this.SetCRLCompleted != null)) {
-            System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.SetCRLCompleted(this, new SetCRLCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.SetCRLCompleted(this, new SetCRLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -222,8 +222,8 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     
     private void OnGetCRLOperationCompleted(object arg) {
         if ((this.GetCRLCompleted != null)) {
-            System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.GetCRLCompleted(this, new GetCRLCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.GetCRLCompleted(this, new GetCRLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -261,8 +261,8 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     
     private void OnGetServerCertificateReqOperationCompleted(object arg) {
         if ((this.GetServerCertificateReqCompleted != null)) {
-            System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.GetServerCertificateReqCompleted(this, new GetServerCertificateReqCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.GetServerCertificateReqCompleted(this, new GetServerCertificateReqCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -300,8 +300,8 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     
     private void OnGetPkiCapabilitiesOperationCompleted(object arg) {
         if ((this.GetPkiCapabilitiesCompleted != null)) {
-            System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.GetPkiCapabilitiesCompleted(this, new GetPkiCapabilitiesCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.GetPkiCapabilitiesCompleted(this, new GetPkiCapabilitiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -366,8 +366,8 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     /// </summary>
     private void OnSetPowerSavingOptionsOperationCompleted(object arg) {
         if ((this.SetPowerSavingOptionsCompleted != null)) {
-            System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.SetPowerSavingOptionsCompleted(this, new SetPowerSavingOptionsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.SetPowerSavingOptionsCompleted(this, new SetPowerSavingOptionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -424,8 +424,8 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     
     private void OnGetPowerSavingOptionsOperationCompleted(object arg) {
         if ((this.GetPowerSavingOptionsCompleted != null)) {
-            System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.GetPowerSavingOptionsCompleted(this, new GetPowerSavingOptionsCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.GetPowerSavingOptionsCompleted(this, new GetPowerSavingOptionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -470,8 +470,8 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     
     private void OnSetTLSPSKOperationCompleted(object arg) {
         if ((this.SetTLSPSKCompleted != null)) {
-            System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.SetTLSPSKCompleted(this, new SetTLSPSKCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.SetTLSPSKCompleted(this, new SetTLSPSKCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -510,8 +510,8 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     
     private void OnPartialUnprovisionOperationCompleted(object arg) {
         if ((this.PartialUnprovisionCompleted != null)) {
-            System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.PartialUnprovisionCompleted(this, new PartialUnprovisionCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.PartialUnprovisionCompleted(this, new PartialUnprovisionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -555,8 +555,8 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     
     private void OnSetMEBxPasswordOperationCompleted(object arg) {
         if ((this.SetMEBxPasswordCompleted != null)) {
-            System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.SetMEBxPasswordCompleted(this, new SetMEBxPasswordCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.SetMEBxPasswordCompleted(this, new SetMEBxPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -599,8 +599,8 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     
     private void OnSetProvisioningServerOTPOperationCompleted(object arg) {
         if ((this.SetProvisioningServerOTPCompleted != null)) {
-            System.Web.Services.Protocols.InvokeCompletedEventArgs args = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.SetProvisioningServerOTPCompleted(this, new SetProvisioningServerOTPCompletedEventArgs(args.Results, args.Error, args.Cancelled, args.UserState));
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.SetProvisioningServerOTPCompleted(this, new SetProvisioningServerOTPCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     

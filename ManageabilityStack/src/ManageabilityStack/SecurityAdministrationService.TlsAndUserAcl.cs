@@ -615,8 +615,7 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     }
     
     /// <summary>
-    /// The entry type used here is UserAclEntryExType; AddUserAclEntryEx is the only add call this
-    /// class offers.
+    /// The entry type used here is UserAclEntryExType; AddUserAclEntry takes the older UserAclEntryType.
     /// </summary>
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://schemas.intel.com/platform/client/SecurityAdministration/2004/01/" +
         "AddUserAclEntryEx", RequestNamespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01", ResponseNamespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]

@@ -184,7 +184,7 @@ namespace ManageabilityStack {
 				// Debug WebMethod override makes it easy to debug to see web requests/responses/fails
         protected object[] Invoke(string methodName, object[] parameters)
         {
-			bool b = false;
+			bool success = false;
 			object[] results = null;
 
 	    ManageabilityStack.AmtDebugForm.LogWebCall(this.Url,  methodName, parameters, results);
@@ -193,7 +193,7 @@ namespace ManageabilityStack {
             {
                 results = base.Invoke(methodName, parameters);
 
-                b =true;
+                success =true;
             }
             catch (System.Net.WebException e)
             {
@@ -213,12 +213,12 @@ namespace ManageabilityStack {
             }
 
 			//has to retry because of GetCoreVersion, for which HTTP request may fail. OR maybe another system using the INVOKE command
-			if(b==false)
+			if(success==false)
 			    try
 				{
 					results = base.Invoke(methodName, parameters);
 
-					b =true;
+					success =true;
 				}
 				catch (System.Net.WebException e)
 				{					
@@ -239,7 +239,7 @@ namespace ManageabilityStack {
 				}
 
 			//Probably other system TCP connection using invoke, one more time is a charm...
-			if(b==false)
+			if(success==false)
 					results = base.Invoke(methodName, parameters);
 
             ManageabilityStack.AmtDebugForm.LogWebCall(this.Url, methodName, parameters, results);

@@ -55,7 +55,7 @@ namespace Intel.Manageability
             // Host, UserName, Password and Certificate must be non-null here, or Clone throws. The
             // constructor turns null into "" only for the last three, and any of them can later be
             // set to null.
-            string str = (string)this.Host.Clone();
+            string host = (string)this.Host.Clone();
             string userName = (string)this.UserName.Clone();
             string password = (string)this.Password.Clone();
             string certificate = (string)this.Certificate.Clone();
@@ -65,7 +65,7 @@ namespace Intel.Manageability
 
             // The copy shares the same IWebProxy object. Only the SOCKS settings get a new
             // instance.
-            return new ConnectionInfo(str, this.Port, userName, password, this.Secure, certificate, this.Auth, this.Proxy, socksproxy);
+            return new ConnectionInfo(host, this.Port, userName, password, this.Secure, certificate, this.Auth, this.Proxy, socksproxy);
 
         }
 
