@@ -73,8 +73,8 @@ namespace ManageabilityStack
             }
         }
         private static ArrayList events = new ArrayList();
-        private delegate void EventHandler(AmtDebugForm.LogEventClass e);
-        private static event AmtDebugForm.EventHandler OnLogEvent;
+        private delegate void LogEventHandler(AmtDebugForm.LogEventClass e);
+        private static event AmtDebugForm.LogEventHandler OnLogEvent;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.MenuStrip mainMenuStrip;
@@ -300,7 +300,7 @@ namespace ManageabilityStack
             AmtDebugForm.LogEvent(null, et, call, info);
         }
 
-        public static string ObjectToString(string ident, Object o)
+        public static string ObjectToString(string indent, Object o)
         {
             // A null value prints as "Null" instead of throwing.
             if (o == null) return "Null";
@@ -330,39 +330,39 @@ namespace ManageabilityStack
             if (t.IsArray)
             {
                 string ret = "ARRAY\r\n";
-                ret += ident + "{\r\n";
+                ret += indent + "{\r\n";
                 Array a = (Array)o;
                 for (int i = 0; i < a.GetLength(0); i++)
                 {
-                    ret += ObjectToString(ident + "  ", a.GetValue(i)) + "\r\n";
+                    ret += ObjectToString(indent + "  ", a.GetValue(i)) + "\r\n";
                 }
-                ret += ident + "}";
+                ret += indent + "}";
                 return ret;
             }
 
-            StringBuilder ret2 = new StringBuilder();
-            ret2.AppendFormat("CLASS \"{0}\"\r\n{1}", t.Name, ident);
-            ret2.Append("{\r\n");
+            StringBuilder sb = new StringBuilder();
+            sb.AppendFormat("CLASS \"{0}\"\r\n{1}", t.Name, indent);
+            sb.Append("{\r\n");
             // Only public fields and properties are dumped, each nested level indented two more
             // spaces.
-            foreach (FieldInfo f in t.GetFields()) ret2.AppendFormat("{0}  {1} = {2}\r\n", ident, f.Name, AmtDebugForm.ObjectToString(ident + "  ", f.GetValue(o)));
-            foreach (PropertyInfo f in t.GetProperties())
+            foreach (FieldInfo f in t.GetFields()) sb.AppendFormat("{0}  {1} = {2}\r\n", indent, f.Name, AmtDebugForm.ObjectToString(indent + "  ", f.GetValue(o)));
+            foreach (PropertyInfo p in t.GetProperties())
             {
                 try
                 {
-                    ret2.AppendFormat("{0}  {1} = {2}\r\n", ident, f.Name, AmtDebugForm.ObjectToString(ident + "  ", f.GetValue(o, null)));
+                    sb.AppendFormat("{0}  {1} = {2}\r\n", indent, p.Name, AmtDebugForm.ObjectToString(indent + "  ", p.GetValue(o, null)));
                 }
-                catch (System.Reflection.TargetInvocationException) { ret2.AppendFormat("{0}  {1} = (???)\r\n", ident, f.Name); }
+                catch (System.Reflection.TargetInvocationException) { sb.AppendFormat("{0}  {1} = (???)\r\n", indent, p.Name); }
             }
-            ret2.Append(ident).Append("}");
-            return ret2.ToString();
+            sb.Append(indent).Append("}");
+            return sb.ToString();
         }
-        private static string WsManObjectToString(string ident, Object o)
+        private static string WsManObjectToString(string indent, Object o)
         {
             // Get object via reflection, this underlying type is way too complicated for our recursive "ObjectToString()"
-            FieldInfo[] fi = o.GetType().GetFields();
+            FieldInfo[] fields = o.GetType().GetFields();
             StringBuilder ret = new StringBuilder();
-            foreach (FieldInfo f in fi)
+            foreach (FieldInfo f in fields)
             {
                 // We handle the "Specified" fields internally
                 if ((f.Name != null) && (f.Name.EndsWith("Specified") == true)) continue;
@@ -372,11 +372,11 @@ namespace ManageabilityStack
                 if (f.GetValue(o) != null) value = f.GetValue(o).ToString();
 
                 // Search for non-specifed value
-                foreach (FieldInfo fi2 in fi)
+                foreach (FieldInfo specifiedField in fields)
                 {
                     // When the partner flag's text is "False", the value is replaced by the
                     // not-specified text whatever it holds.
-                    if ((fi2.Name != null) && (fi2.Name.Equals(f.Name + "Specified") == true)) { if ((fi2.GetValue(o) != null) && (fi2.GetValue(o).ToString().Equals("False"))) { value = ManageabilityStack.Properties.Resources.NotSpecified; } }
+                    if ((specifiedField.Name != null) && (specifiedField.Name.Equals(f.Name + "Specified") == true)) { if ((specifiedField.GetValue(o) != null) && (specifiedField.GetValue(o).ToString().Equals("False"))) { value = ManageabilityStack.Properties.Resources.NotSpecified; } }
                 }
 
                 // Handle the object value specially is needed
@@ -386,7 +386,7 @@ namespace ManageabilityStack
                 else if (value.Equals("Intel.Manageability.Cim.CimReference")) { CimReference r = (CimReference)f.GetValue(o); string val = ManageabilityStack.Properties.Resources.WsManEndpointRef; int c = 0; foreach (Key key in r.referenceParameters.keys) { if (c != 0) val += "; "; c++; val += key.Value; } value = val; }
 
                 // Append the results
-                ret.AppendFormat("{0}{1}: {2}\r\n", ident, f.Name, value);
+                ret.AppendFormat("{0}{1}: {2}\r\n", indent, f.Name, value);
             }
             return ret.ToString();
         }
@@ -406,7 +406,7 @@ namespace ManageabilityStack
         {
             InitializeComponent();
         }
-        private void okButton_Click(object sender, EventArgs e)
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -433,7 +433,7 @@ namespace ManageabilityStack
         /// thread and waits for it. If the form is being torn down, Invoke throws and LogEvent's
         /// catch absorbs it.
         /// </summary>
-        public void InfoLogEventSink(AmtDebugForm.LogEventClass e) { this.Invoke(new AmtDebugForm.EventHandler(this.InfoLogEventSinkEx), new object[] { e }); }
+        public void InfoLogEventSink(AmtDebugForm.LogEventClass e) { this.Invoke(new AmtDebugForm.LogEventHandler(this.InfoLogEventSinkEx), new object[] { e }); }
         public void InfoLogEventSinkEx(AmtDebugForm.LogEventClass e)
         {
             try
@@ -453,7 +453,7 @@ namespace ManageabilityStack
         {
             // A new delegate still unsubscribes, because delegates compare equal by target and
             // method.
-            AmtDebugForm.OnLogEvent -= new AmtDebugForm.EventHandler(this.InfoLogEventSink);
+            AmtDebugForm.OnLogEvent -= new AmtDebugForm.LogEventHandler(this.InfoLogEventSink);
             AmtDebugForm.amtDebugForm = null;
         }
 
@@ -462,7 +462,7 @@ namespace ManageabilityStack
             this.Text = Utils.FilterStr(this.Text);
             // Existing events are loaded first, then the form subscribes for new ones.
             this.RefreshData();
-            AmtDebugForm.OnLogEvent += new AmtDebugForm.EventHandler(this.InfoLogEventSink);
+            AmtDebugForm.OnLogEvent += new AmtDebugForm.LogEventHandler(this.InfoLogEventSink);
         }
 
         private void clearEventsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -525,7 +525,7 @@ namespace ManageabilityStack
             eventTextBox.Clear();
             if (eventListView.SelectedItems.Count == 0) return;
 
-            AmtDebugForm.LogEventClass ev = (AmtDebugForm.LogEventClass)((ListViewItem)(eventListView.SelectedItems[0])).Tag;
+            AmtDebugForm.LogEventClass ev = (AmtDebugForm.LogEventClass)eventListView.SelectedItems[0].Tag;
             // When an event has no body its header is shown instead.
             if (ev.body == null) { eventTextBox.Text = ev.header; } else { eventTextBox.Text = ev.body; }
         }
@@ -556,17 +556,17 @@ namespace ManageabilityStack
                 // Rows are written in list order, newest first.
                 foreach (ListViewItem lvi in eventListView.Items)
                 {
-                    AmtDebugForm.LogEventClass e2 = (AmtDebugForm.LogEventClass)lvi.Tag;
+                    AmtDebugForm.LogEventClass ev = (AmtDebugForm.LogEventClass)lvi.Tag;
 
                     if (saveCsv == true)
                     {
                         string headerPlainText = "";
                         string bodyPlainText = "";
 
-                        if (e2.header != null) headerPlainText = e2.header.Replace("\r", " - ").Replace("\n", "").Replace(",", "-");
-                        if (e2.body != null) bodyPlainText = e2.body.Replace("\r", " - ").Replace("\n", "").Replace(",", "-");
+                        if (ev.header != null) headerPlainText = ev.header.Replace("\r", " - ").Replace("\n", "").Replace(",", "-");
+                        if (ev.body != null) bodyPlainText = ev.body.Replace("\r", " - ").Replace("\n", "").Replace(",", "-");
 
-                        string line = string.Format("{0}, {1}, {2}, {3}\r\n", e2.time.ToString(), e2.type.ToString(), headerPlainText, bodyPlainText);
+                        string line = string.Format("{0}, {1}, {2}, {3}\r\n", ev.time.ToString(), ev.type.ToString(), headerPlainText, bodyPlainText);
 
                         byte[] buf = System.Text.Encoding.UTF8.GetBytes(line);
                         saveStream.Write(buf, 0, buf.Length);
@@ -574,7 +574,7 @@ namespace ManageabilityStack
                     }
                     else
                     {
-                        byte[] buf = System.Text.Encoding.UTF8.GetBytes(e2.ToLogFileString());
+                        byte[] buf = System.Text.Encoding.UTF8.GetBytes(ev.ToLogFileString());
                         saveStream.Write(buf, 0, buf.Length);
                         saveStream.Flush();
                     }
@@ -665,7 +665,7 @@ namespace ManageabilityStack
             // 
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             resources.ApplyResources(this.closeToolStripMenuItem, "closeToolStripMenuItem");
-            this.closeToolStripMenuItem.Click += new System.EventHandler(this.okButton_Click);
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // mainStatusStrip
             // 

@@ -205,7 +205,7 @@ namespace ManageabilityStack
                 // Text longer than 200 characters is cut to 200 before encoding. That keeps the
                 // byte count within the byte-sized length argument for single-byte text, but
                 // multibyte characters can still go past 255.
-                byte[] community = ASCIIEncoding.UTF8.GetBytes(str.Length > 200 ? str.Substring(0, 200) : str);
+                byte[] community = Encoding.UTF8.GetBytes(str.Length > 200 ? str.Substring(0, 200) : str);
                 return (AmtCallStatus)service.SetAlertCommunityString((byte)community.Length, community);
             }
         }
@@ -235,7 +235,7 @@ namespace ManageabilityStack
                 service.GetAlertCommunityString(out communityLen, out community);
                 // The legacy result is not stored in the cache, so every call goes back to the
                 // service.
-                return ASCIIEncoding.UTF8.GetString(community);
+                return Encoding.UTF8.GetString(community);
             }
         }
 
@@ -460,9 +460,9 @@ namespace ManageabilityStack
             if (parent.LimitedFeatures == true) return true;
             if (parent.WsMan != null)
             {
-                AmtAlertSubscription[] xsubs = GetAlertSubscriptions();
-                if (xsubs == null) return false;
-                foreach (AmtAlertSubscription xsub in xsubs) CancelAlertSubscription(xsub);
+                AmtAlertSubscription[] subscriptions = GetAlertSubscriptions();
+                if (subscriptions == null) return false;
+                foreach (AmtAlertSubscription subscription in subscriptions) CancelAlertSubscription(subscription);
                 return true;
             }
             else
@@ -493,8 +493,7 @@ namespace ManageabilityStack
                     eventSubscriber.PolicyID = policyId;
                     eventSubscriber.SystemCreationClassName = "CIM_ComputerSystem";
                     eventSubscriber.SystemName = "Intel(r) AMT";
-                    IPAddress address; IPAddress.TryParse(hostname, out address);
-                    if (address != null && address.AddressFamily == AddressFamily.InterNetworkV6) eventSubscriber.InfoFormat = (int)Intel.Manageability.Cim.Typed.AMT_SNMPEventSubscriber.InfoFormat_Values.IPv6;
+                    if (ipAddress != null && ipAddress.AddressFamily == AddressFamily.InterNetworkV6) eventSubscriber.InfoFormat = (int)Intel.Manageability.Cim.Typed.AMT_SNMPEventSubscriber.InfoFormat_Values.IPv6;
                     eventSubscriber.Create();
                     SubscriptionsCache = null;
                     // Web-services subscriptions have no handle, so 0 is used. Later cancellation
@@ -591,12 +590,12 @@ namespace ManageabilityStack
             {
                 try
                 {
-                    Collection<Intel.Manageability.Cim.Typed.AMT_SNMPEventSubscriber> col = Intel.Manageability.Cim.Typed.AMT_SNMPEventSubscriber.Enumerate(parent.WsMan.Client);
+                    Collection<Intel.Manageability.Cim.Typed.AMT_SNMPEventSubscriber> subscribers = Intel.Manageability.Cim.Typed.AMT_SNMPEventSubscriber.Enumerate(parent.WsMan.Client);
                     // An empty result is returned without being cached, so it is queried again
                     // next time.
-                    if (col.Count == 0) return new AmtAlertSubscription[0];
+                    if (subscribers.Count == 0) return new AmtAlertSubscription[0];
                     ArrayList subslist = new ArrayList();
-                    foreach (Intel.Manageability.Cim.Typed.AMT_SNMPEventSubscriber eventSubscriber in col)
+                    foreach (Intel.Manageability.Cim.Typed.AMT_SNMPEventSubscriber eventSubscriber in subscribers)
                     {
                         IPAddress ipAddress = null;
                         IPAddress.TryParse(eventSubscriber.AccessInfo, out ipAddress);

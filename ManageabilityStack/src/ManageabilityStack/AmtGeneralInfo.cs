@@ -70,7 +70,7 @@ namespace ManageabilityStack
             FirmwareVersionCache = null;
             ProvisioningStateCacheSet = false;
             // UInt32.MaxValue is the marker GetProvisioningMode uses for "not fetched".
-            GetProvisioningModeCache = UInt32.MaxValue;
+            ProvisioningModeCache = UInt32.MaxValue;
             ReadAuditLogCache = null;
             AuditLogStatusCache = null;
 
@@ -97,10 +97,10 @@ namespace ManageabilityStack
                 GetProvisioningMode();
                 GetVersions();
                 GetHostName();
-                AmtAuditLogRecord[] rec;
-                ReadAuditLog(out rec);
-                AmtAuditLogStatus stt;
-                GetAuditLogStatus(out stt);
+                AmtAuditLogRecord[] records;
+                ReadAuditLog(out records);
+                AmtAuditLogStatus auditLogStatus;
+                GetAuditLogStatus(out auditLogStatus);
                 Guid uuid;
                 GetUuid(out uuid);
 
@@ -177,10 +177,9 @@ namespace ManageabilityStack
                 settings.Get();
                 if (settings.PreferredAddressFamilyExist)
                 {
-                    Type type = typeof(AmtIPAddressFamily);
                     // The numeric value is parsed by name into the enum. A number with no named
                     // member still parses and gives an undefined enum value.
-                    return (AmtIPAddressFamily)Enum.Parse(type, settings.PreferredAddressFamily.ToString());
+                    return (AmtIPAddressFamily)Enum.Parse(typeof(AmtIPAddressFamily), settings.PreferredAddressFamily.ToString());
                 }
                 return AmtIPAddressFamily.IPv4;
             }
@@ -391,7 +390,7 @@ namespace ManageabilityStack
         {
             // The returned status is ignored, and the value is written straight into the cache
             // field through the out parameter.
-            AmtCallStatus status = (AmtCallStatus) generalInfoService.GetCoreVersion(out CoreVersionCache);
+            generalInfoService.GetCoreVersion(out CoreVersionCache);
             return CoreVersionCache;
         }
 
@@ -830,14 +829,14 @@ namespace ManageabilityStack
             }
             else
             {
-                EnabledInterfacesType[] ei;
-                generalInfoService.GetEnabledInterfaces(out ei);
+                EnabledInterfacesType[] interfaces;
+                generalInfoService.GetEnabledInterfaces(out interfaces);
                 // This assumes the service fills the array. A null result would throw here.
-                foreach (EnabledInterfacesType i in ei)
+                foreach (EnabledInterfacesType enabledInterface in interfaces)
                 {
-                    if (i == EnabledInterfacesType.IdeRedirection) enabledInterfaces.IdeRedirection = true;
-                    if (i == EnabledInterfacesType.SerialOverLAN) enabledInterfaces.SerialOverLAN = true;
-                    if (i == EnabledInterfacesType.EnabledInterfacesTypeWebUI) enabledInterfaces.WebUI = true;
+                    if (enabledInterface == EnabledInterfacesType.IdeRedirection) enabledInterfaces.IdeRedirection = true;
+                    if (enabledInterface == EnabledInterfacesType.SerialOverLAN) enabledInterfaces.SerialOverLAN = true;
+                    if (enabledInterface == EnabledInterfacesType.EnabledInterfacesTypeWebUI) enabledInterfaces.WebUI = true;
                 }
                 EnabledInterfacesCache = enabledInterfaces;
                 return EnabledInterfacesCache;
@@ -858,14 +857,14 @@ namespace ManageabilityStack
             {
                 try
                 {
-                    Collection<AMT_EthernetPortSettings> ethPortIdentities = AMT_EthernetPortSettings.Enumerate(system.WsMan.Client);
+                    Collection<AMT_EthernetPortSettings> ethernetPortSettings = AMT_EthernetPortSettings.Enumerate(system.WsMan.Client);
 
-                    if (ethPortIdentities.Count > 0)
+                    if (ethernetPortSettings.Count > 0)
                     {
                         // VLAN mode is reported from whether a tag is present, not from a separate
                         // setting, and only the first Ethernet port is read.
-                        VLanMode = ethPortIdentities[0].VLANTagExist ? true : false;
-                        VLanTag = ethPortIdentities[0].VLANTagExist ? ethPortIdentities[0].VLANTag : (UInt16) 0;
+                        VLanMode = ethernetPortSettings[0].VLANTagExist;
+                        VLanTag = ethernetPortSettings[0].VLANTagExist ? ethernetPortSettings[0].VLANTag : (UInt16) 0;
 
                         return AmtCallStatus.SUCCESS;
                     }
@@ -931,7 +930,7 @@ namespace ManageabilityStack
         }
 
 
-        private UInt32 GetProvisioningModeCache = UInt32.MaxValue;
+        private UInt32 ProvisioningModeCache = UInt32.MaxValue;
 
         /// <summary>
         /// Returns current provioning mode on the server
@@ -940,7 +939,7 @@ namespace ManageabilityStack
         {
             // UInt32.MaxValue marks that nothing is cached. A WS-Management mode other than 1 or 2
             // leaves that marker in place and casts it to an undefined ProvisioningMode.
-            if (GetProvisioningModeCache != UInt32.MaxValue) return (ProvisioningMode)GetProvisioningModeCache;
+            if (ProvisioningModeCache != UInt32.MaxValue) return (ProvisioningMode)ProvisioningModeCache;
 
             if (system.WsMan != null)
             {
@@ -949,23 +948,23 @@ namespace ManageabilityStack
                     AMT_SetupAndConfigurationService setup = new AMT_SetupAndConfigurationService(system.WsMan.Client);
                     setup.Get();
 
-                    if (setup.ProvisioningMode == 1) GetProvisioningModeCache = 1;
-                    if (setup.ProvisioningMode == 2) GetProvisioningModeCache = 2;
+                    if (setup.ProvisioningMode == 1) ProvisioningModeCache = 1;
+                    if (setup.ProvisioningMode == 2) ProvisioningModeCache = 2;
 
-                    return (ProvisioningMode)GetProvisioningModeCache;
+                    return (ProvisioningMode)ProvisioningModeCache;
                 }
                 catch (Exception ex)
                 {
                     if (system != null && system.WsMan != null) system.WsMan.WsmanException(ex);
                     // On failure the value returned is whatever is cached, which may be the unset
                     // marker.
-                    return (ProvisioningMode)GetProvisioningModeCache;
+                    return (ProvisioningMode)ProvisioningModeCache;
                 }
             }
             else
             {
-                generalInfoService.GetProvisioningMode(out GetProvisioningModeCache);
-                return (ProvisioningMode)GetProvisioningModeCache;
+                generalInfoService.GetProvisioningMode(out ProvisioningModeCache);
+                return (ProvisioningMode)ProvisioningModeCache;
             }
         }
 
@@ -1403,7 +1402,7 @@ namespace ManageabilityStack
 
                 // HttpDigest and Kerberos initiators carry extra fields. Local carries none, so
                 // the timestamp follows the initiator byte directly.
-                if ((int)Initiator == (int)AmtAuditlogInitiator.HttpDigest)
+                if (Initiator == AmtAuditlogInitiator.HttpDigest)
                 {
                     //http digest auth
                     byte len = buf[bufOffset++];
@@ -1526,13 +1525,13 @@ namespace ManageabilityStack
 
                 do
                 {
-                    string[] auditlog1;
+                    string[] pageRecords;
                     uint returnedreadcount;
 
                     try
                     {
                         AMT_AuditLog auditLog = new AMT_AuditLog(system.WsMan.Client);
-                        status = (AmtCallStatus)auditLog.ReadRecords(startindex, out totalnumrecords, out returnedreadcount, out auditlog1);
+                        status = (AmtCallStatus)auditLog.ReadRecords(startindex, out totalnumrecords, out returnedreadcount, out pageRecords);
 
                         if (status != AmtCallStatus.SUCCESS)
                         {
@@ -1543,7 +1542,7 @@ namespace ManageabilityStack
                         // total, startindex never advances and the loop repeats the same request.
                         startindex += returnedreadcount;
 
-                        foreach (string rec in auditlog1)
+                        foreach (string rec in pageRecords)
                         {
                             logs.Add(new AmtAuditLogRecord(System.Convert.FromBase64String(rec)));
                         }
@@ -1576,11 +1575,11 @@ namespace ManageabilityStack
 
                 do
                 {
-                    byte[][] auditlog1;
+                    byte[][] pageRecords;
 
                     // On the SOAP path a failing status returns at once. Records gathered so far
                     // are dropped and nothing is cached.
-                    AmtCallStatus status = (AmtCallStatus)generalInfoService.ReadAuditLogRecords(startindex, out totalnumrecords, out auditlog1);
+                    AmtCallStatus status = (AmtCallStatus)generalInfoService.ReadAuditLogRecords(startindex, out totalnumrecords, out pageRecords);
 
                     if (status != AmtCallStatus.SUCCESS)
                     {
@@ -1589,12 +1588,12 @@ namespace ManageabilityStack
 
                     // A null page does not advance startindex. If the total is above startindex,
                     // the same page is requested again.
-                    if (auditlog1 != null)
+                    if (pageRecords != null)
                     {
                         // Here the page size is taken from the array length, because this call has
                         // no returned-count out parameter.
-                        startindex += (uint)auditlog1.Length;
-                        foreach (byte[] rec in auditlog1)
+                        startindex += (uint)pageRecords.Length;
+                        foreach (byte[] rec in pageRecords)
                         {
                             logs.Add(new AmtAuditLogRecord(rec));
                         }

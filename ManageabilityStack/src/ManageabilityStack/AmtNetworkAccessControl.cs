@@ -53,9 +53,9 @@ namespace ManageabilityStack
             bool status;
             GetEACStatus(out status);
 
-            byte[] postureSign;
-            byte[] postureValue;
-            GetPosture(out postureSign, out postureValue);
+            byte[] signedPosture;
+            byte[] postureChangeHash;
+            GetPosture(out signedPosture, out postureChangeHash);
         }
         #endregion cache
 

@@ -136,9 +136,8 @@ namespace ManageabilityStack
         public AmtCallStatus SetPostureSigner(uint signCertificateHandle, bool signCertificateHandleSpecified)
         {
             uint retval = EACA.SetPostureSigner(signCertificateHandle, signCertificateHandleSpecified);
-            // Zero is treated as success; the signer cache is dropped so the next GetPosture
-            // refetches it.
-            if(retval == 0)
+            // On success the signer cache is dropped so the next GetPosture refetches it.
+            if(retval == (uint)AmtCallStatus.SUCCESS)
             {
                 GetPostureCache = null;
             }

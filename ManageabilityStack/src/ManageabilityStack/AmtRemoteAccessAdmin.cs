@@ -103,9 +103,9 @@ namespace ManageabilityStack
                 }
                 else if (auth.Item.GetType() == typeof(UserNamePwdType))
                 {
-                    UserNamePwdType username = (UserNamePwdType)auth.Item;
-                    Username = username.UserName;
-                    Password = username.Password;
+                    UserNamePwdType userNamePwd = (UserNamePwdType)auth.Item;
+                    Username = userNamePwd.UserName;
+                    Password = userNamePwd.Password;
                 }
                 Port = port;
             }
@@ -129,7 +129,7 @@ namespace ManageabilityStack
             /// AmtRemoteAccessServer constructor
             /// </summary>
             /// <param name="handle">AMT firmware database handle</param>
-            /// <param name="serverName">IP based MPS server name</param>
+            /// <param name="serverAddress">IP based MPS server address</param>
             /// <param name="commonName">MPS server certificate common name</param>
             /// <param name="port">TCP port on MPS server</param>
             /// <param name="username">Username for basic authentication</param>
@@ -161,7 +161,7 @@ namespace ManageabilityStack
             /// AmtRemoteAccessServer constructor
             /// </summary>
             /// <param name="handle">AMT firmware database handle</param>
-            /// <param name="serverName">IP based MPS server name</param>
+            /// <param name="serverAddress">IP based MPS server address</param>
             /// <param name="commonName">MPS server certificate common name</param>
             /// <param name="port">TCP port on MPS server</param>
             /// <param name="mutualAuthCertHandle">AMT database handle for client certificate</param>
@@ -184,12 +184,12 @@ namespace ManageabilityStack
                     // IPv4, whatever the address family.
                     if (ServerAddress != null)
                     {
-                        IpAddressType i = new IpAddressType();
-                        i.Ip = new NodeAddressType();
-                        i.Ip.Item = ServerAddress.ToString();
-                        i.Ip.ItemElementName = EventItemChoiceType.IPv4Address;
-                        i.CN = ServerCommonName;
-                        return new MpsAddressType { Item = i };
+                        IpAddressType ipAddress = new IpAddressType();
+                        ipAddress.Ip = new NodeAddressType();
+                        ipAddress.Ip.Item = ServerAddress.ToString();
+                        ipAddress.Ip.ItemElementName = EventItemChoiceType.IPv4Address;
+                        ipAddress.CN = ServerCommonName;
+                        return new MpsAddressType { Item = ipAddress };
                     }
                     else
                     {
@@ -259,7 +259,7 @@ namespace ManageabilityStack
             /// AmtRemoteAccessPolicy constructor
             /// </summary>
             /// <param name="handle">AMT firmware database handle for this policy rule</param>
-            /// <param name="tunnelLifetime">Maximum tunnel lifetime before tunnel must be reestablished</param>
+            /// <param name="tunnelLifeTime">Maximum tunnel lifetime before tunnel must be reestablished</param>
             /// <param name="trigger">Remote access connection trigger type</param>
             /// <param name="servers">AMT firmware database handle for the remote access servers that the
             /// remote access policy applies to.</param>
@@ -546,7 +546,7 @@ namespace ManageabilityStack
                 i = str.IndexOf(' ');
             }
 
-            return (uint)uint.Parse(str);
+            return uint.Parse(str);
         }
         /// <summary>
         /// Removes the specified remote server from the AMT access admin database.
@@ -593,7 +593,7 @@ namespace ManageabilityStack
             {
                 try
                 {
-                    AMT_RemoteAccessService raCred = new AMT_RemoteAccessService(system.WsMan.Client);
+                    AMT_RemoteAccessService remoteAccessService = new AMT_RemoteAccessService(system.WsMan.Client);
                     String accessInfo = null;
                     UInt16 infoFormat;
                     UInt32 authMethod;
@@ -663,7 +663,7 @@ namespace ManageabilityStack
                         accessInfo = server.ServerName;
                     }
 
-                    uint ret = raCred.AddMpServer(accessInfo, infoFormat, server.Port, authMethod, cert, username, password, commonName, out outReference);
+                    uint ret = remoteAccessService.AddMpServer(accessInfo, infoFormat, server.Port, authMethod, cert, username, password, commonName, out outReference);
                     // The cache is dropped even when the add fails.
                     RemoteServersCache = null;
                     return (AmtCallStatus)ret;
@@ -810,17 +810,17 @@ namespace ManageabilityStack
                             // pair. Entries are grouped by the rule's Trigger value, used here as
                             // the policy handle, so each trigger yields one policy whose server
                             // list grows by one handle per extra association.
-                            int hashItem = -1;
+                            int existingPolicyIndex = -1;
                             for (int i = 0; i < list.Count; i++)
                             {
                                 if (((AmtRemoteAccessPolicy)list[i]).Handle == policy.Trigger)
                                 {
-                                    hashItem = i;
+                                    existingPolicyIndex = i;
                                 }
                             }
-                            if (hashItem >= 0)
+                            if (existingPolicyIndex >= 0)
                             {
-                                AmtRemoteAccessPolicy currentPolicy = (AmtRemoteAccessPolicy)list[hashItem];
+                                AmtRemoteAccessPolicy currentPolicy = (AmtRemoteAccessPolicy)list[existingPolicyIndex];
                                 // Grows the server array by one. For example, servers {1, 2}
                                 // become {1, 2, h}, where h is the handle parsed from this
                                 // server's name.
@@ -919,10 +919,10 @@ namespace ManageabilityStack
                 try
                 {
                     AmtRemoteAccessServer[] remoteServerList;
-                    AmtCallStatus ret3 = GetRemoteServers(out remoteServerList);
-                    if (ret3 != AmtCallStatus.SUCCESS)
+                    AmtCallStatus serversStatus = GetRemoteServers(out remoteServerList);
+                    if (serversStatus != AmtCallStatus.SUCCESS)
                     {
-                        return ret3;
+                        return serversStatus;
                     }
                     ArrayList servers = new ArrayList();
                     // Turns each server handle into that server's endpoint reference. Handles with
@@ -939,9 +939,9 @@ namespace ManageabilityStack
                         }
                     }
 
-                    AMT_RemoteAccessService raCred = new AMT_RemoteAccessService(system.WsMan.Client);
+                    AMT_RemoteAccessService remoteAccessService = new AMT_RemoteAccessService(system.WsMan.Client);
                     CimReference outpolicyRuleRef = null;
-                    AmtCallStatus ret = (AmtCallStatus)raCred.AddRemoteAccessPolicyRule((UInt16)policy.Trigger, policy.TunnelLifeTime, policy.GetData(), (CimReference[])servers.ToArray(typeof(CimReference)), out outpolicyRuleRef);
+                    AmtCallStatus ret = (AmtCallStatus)remoteAccessService.AddRemoteAccessPolicyRule((UInt16)policy.Trigger, policy.TunnelLifeTime, policy.GetData(), (CimReference[])servers.ToArray(typeof(CimReference)), out outpolicyRuleRef);
                     if (ret != AmtCallStatus.SUCCESS)
                     {
                         return ret;
@@ -1012,10 +1012,9 @@ namespace ManageabilityStack
             {
                 try
                 {
-                    AMT_RemoteAccessService raCred = new AMT_RemoteAccessService(system.WsMan.Client);
-                    AmtCallStatus ret = (AmtCallStatus)raCred.CloseRemoteAccessConnection();
+                    AMT_RemoteAccessService remoteAccessService = new AMT_RemoteAccessService(system.WsMan.Client);
                     // Not cached, so no cache needs clearing after the call.
-                    return ret;
+                    return (AmtCallStatus)remoteAccessService.CloseRemoteAccessConnection();
                 }
                 catch (Exception e)
                 {
@@ -1069,8 +1068,8 @@ namespace ManageabilityStack
                 try
                 {
                     AMT_UserInitiatedConnectionService uicService = new AMT_UserInitiatedConnectionService(system.WsMan.Client);
-                    CimReference o;
-                    AmtCallStatus ret = (AmtCallStatus)uicService.RequestStateChange(enabledState, null, out o);
+                    CimReference job;
+                    AmtCallStatus ret = (AmtCallStatus)uicService.RequestStateChange(enabledState, null, out job);
                     if (ret != AmtCallStatus.SUCCESS)
                     {
                         return ret;
@@ -1118,29 +1117,29 @@ namespace ManageabilityStack
             {
                 try
                 {
-                    Collection<AMT_UserInitiatedConnectionService> policies = AMT_UserInitiatedConnectionService.Enumerate(system.WsMan.Client);
-                    if (policies != null && policies.Count > 0)
+                    Collection<AMT_UserInitiatedConnectionService> uicServices = AMT_UserInitiatedConnectionService.Enumerate(system.WsMan.Client);
+                    if (uicServices != null && uicServices.Count > 0)
                     {
                         // Maps the state value back to the two flags, the reverse of the packing
                         // in EnableUserInitiatedInterface. Any other state leaves both caches as
                         // they were, so the result for the source comes from the earlier cache, or
                         // false if nothing was cached.
-                        if (policies[0].EnabledState == 0x8000)
+                        if (uicServices[0].EnabledState == 0x8000)
                         {
                             UserInitiatedInterfaceConfigurationCache = new bool[2];
                             UserInitiatedInterfaceConfigurationCacheSet = new bool[] { true, true };
                         }
-                        else if (policies[0].EnabledState == 0x8001)
+                        else if (uicServices[0].EnabledState == 0x8001)
                         {
                             UserInitiatedInterfaceConfigurationCache = new bool[] { true, false };
                             UserInitiatedInterfaceConfigurationCacheSet = new bool[] { true, true };
                         }
-                        else if (policies[0].EnabledState == 0x8002)
+                        else if (uicServices[0].EnabledState == 0x8002)
                         {
                             UserInitiatedInterfaceConfigurationCache = new bool[] { false, true };
                             UserInitiatedInterfaceConfigurationCacheSet = new bool[] { true, true };
                         }
-                        else if (policies[0].EnabledState == 0x8003)
+                        else if (uicServices[0].EnabledState == 0x8003)
                         {
                             UserInitiatedInterfaceConfigurationCache = new bool[] { true, true };
                             UserInitiatedInterfaceConfigurationCacheSet = new bool[] { true, true };

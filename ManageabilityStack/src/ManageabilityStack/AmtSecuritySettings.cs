@@ -49,17 +49,17 @@ namespace ManageabilityStack
             // CoreVersion must not be null here, or Split throws. Only the first two dot-separated
             // parts are read; anything after them is ignored.
             string[] coreVersionSplit = CoreVersion.Split('.');
-            int coreVersionInt;
-            if (coreVersionSplit.Length > 0 && int.TryParse(coreVersionSplit[0], out coreVersionInt))
+            int majorVersionInt;
+            if (coreVersionSplit.Length > 0 && int.TryParse(coreVersionSplit[0], out majorVersionInt))
             {
-                CoreVersionDec = coreVersionInt;
+                CoreVersionDec = majorVersionInt;
             }
             int minorVersionInt;
             if (coreVersionSplit.Length > 1 && int.TryParse(coreVersionSplit[1], out minorVersionInt))
             {
                 // The minor part is added as tenths, so "7.1.20" gives 7 + 1/10 = 7.1. The minor
                 // part is still added if the major part failed to parse, so "x.5" gives 0.5.
-                CoreVersionDec += (float)minorVersionInt / 10f;
+                CoreVersionDec += minorVersionInt / 10f;
             }
 
             // Package settings

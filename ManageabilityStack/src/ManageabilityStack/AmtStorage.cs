@@ -34,10 +34,10 @@ namespace ManageabilityStack
 		/// </summary>
 		private Hashtable enterpriseCache = new Hashtable();
 		/// <summary>
-		/// Per-handle allocation entries, distinct from StorageAllocationsCache below by case only;
+		/// Per-handle allocation entries, apart from the list in StorageAllocationsCache below;
 		/// this one survives ClearCache and is what keeps entries alive between refreshes.
 		/// </summary>
-		private Hashtable storageAllocationsCache = new Hashtable();
+		private Hashtable storageAllocationsByHandle = new Hashtable();
 		
 		//
 		// WSMAN Proxies		
@@ -1005,8 +1005,8 @@ namespace ManageabilityStack
 
 			EnterpriseEntriesCache = null;
 
-			StorageEaclEntryType storageEntryType = new StorageEaclEntryType();
-			storageEntryType.EnterpriseName = EnterpriseName;
+			StorageEaclEntryType eaclEntry = new StorageEaclEntryType();
+			eaclEntry.EnterpriseName = EnterpriseName;
 
 			uint Handle;
 			if(system.WsMan != null)
@@ -1015,7 +1015,7 @@ namespace ManageabilityStack
 			}
 			else
 			{
-				storageAdministrationService.AddStorageEaclEntry(storageEntryType,
+				storageAdministrationService.AddStorageEaclEntry(eaclEntry,
 																 out Handle);
 			}
 			
@@ -1193,9 +1193,7 @@ namespace ManageabilityStack
 			{
 
 				AmtStorageAlloc tmpStorage;
-				// Reads the per-handle table, not the list cache on the line above it in the field
-				// list, despite the near-identical names.
-				tmpStorage = (AmtStorageAlloc) storageAllocationsCache[handle];	// check cache first
+				tmpStorage = (AmtStorageAlloc) storageAllocationsByHandle[handle];	// check cache first
 				if(tmpStorage != null)
 				{
 					storageList[i] = tmpStorage;
@@ -1239,7 +1237,7 @@ namespace ManageabilityStack
 				++i;
 			}
 
-			storageAllocationsCache      = newStorageAllocCache;
+			storageAllocationsByHandle = newStorageAllocCache;
 			StorageAllocationsCache      = storageList;
 			return StorageAllocationsCache;
 		}
@@ -1309,7 +1307,7 @@ namespace ManageabilityStack
 			}
 			if (status != AmtCallStatus.SUCCESS) return null;
 			entry.TotalAllocationSize = newSize;
-			storageAllocationsCache[entry.Handle] = entry;
+			storageAllocationsByHandle[entry.Handle] = entry;
 			return entry;
 		}
 

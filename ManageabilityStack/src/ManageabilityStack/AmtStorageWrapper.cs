@@ -132,7 +132,7 @@ namespace ManageabilityStack
 					AmtStorageApplication app = new AmtStorageApplication();
 					app.Handle = handle;
 					// An application whose attributes cannot be read is left out.
-					if (service.GetApplicationAttributes(SessionHandle, handle, out app.Vendor, out app.Application, out app.Enterprise) == 0)
+					if ((AmtStorageStatus) service.GetApplicationAttributes(SessionHandle, handle, out app.Vendor, out app.Application, out app.Enterprise) == AmtStorageStatus.SUCCESS)
 					{
 						list.Add(app);
 					}
@@ -154,7 +154,7 @@ namespace ManageabilityStack
 			try
 			{
 				uint[] handles;
-				if (service.GetAllocatedBlocks(SessionHandle, applicationHandle, out handles) != 0)
+				if ((AmtStorageStatus) service.GetAllocatedBlocks(SessionHandle, applicationHandle, out handles) != AmtStorageStatus.SUCCESS)
 				{
 					return null;
 				}

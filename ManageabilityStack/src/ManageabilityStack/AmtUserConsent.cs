@@ -187,7 +187,7 @@ namespace ManageabilityStack
         {
             try
             {
-                uint result = this.getOptInService().SendOptInCode(new uint?(code));
+                uint result = this.getOptInService().SendOptInCode(code);
                 // Cleared as soon as the call returns, whatever the result, because even a nonzero
                 // result may have moved the opt-in state.
                 this.ClearCache();

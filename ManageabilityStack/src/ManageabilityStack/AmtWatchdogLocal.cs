@@ -50,12 +50,12 @@ namespace ManageabilityStack
             Thread thread = timerThread;
             Stop();
             if (thread != null) thread.Join();
-            ArrayList amtWatchDogLocals;
+            ArrayList watchdogSnapshot;
             lock (watchdogs)
             {
-                amtWatchDogLocals = new ArrayList(watchdogs.Values);
+                watchdogSnapshot = new ArrayList(watchdogs.Values);
             }
-            foreach (AmtWatchdog amtWatchDog in amtWatchDogLocals)
+            foreach (AmtWatchdog amtWatchDog in watchdogSnapshot)
             {
                 if (amtWatchDog.Registered)
                 {
@@ -173,8 +173,8 @@ namespace ManageabilityStack
         /// </summary>
         public void RemoveAllWatchdogs()
         {
-            AmtWatchdog[] watchdogs = GetWatchdogs();
-            foreach (AmtWatchdog watchdog in watchdogs)
+            AmtWatchdog[] visibleWatchdogs = GetWatchdogs();
+            foreach (AmtWatchdog watchdog in visibleWatchdogs)
             {
                 RemoveWatchdog(watchdog);
             }
@@ -191,8 +191,7 @@ namespace ManageabilityStack
                 apw.DeviceID = Convert.ToBase64String(agentID.ToByteArray());
                 try
                 {
-                    uint returnValue = apw.AssertPresence(sessionSequenceNumber);
-                    rcode = (AmtCallStatus)returnValue;
+                    rcode = (AmtCallStatus)apw.AssertPresence(sessionSequenceNumber);
                 }
                 catch (Exception e)
                 {
@@ -210,8 +209,7 @@ namespace ManageabilityStack
             {
                 try
                 {
-                    AmtCallStatus rcode = (AmtCallStatus)agentWatchdogLocalService.AgentWatchdogHeartbeat(agentID.ToByteArray(), sessionSequenceNumber);
-                    return rcode;
+                    return (AmtCallStatus)agentWatchdogLocalService.AgentWatchdogHeartbeat(agentID.ToByteArray(), sessionSequenceNumber);
                 }
                 catch (Exception)
                 {
@@ -230,8 +228,7 @@ namespace ManageabilityStack
                 apw.DeviceID = Convert.ToBase64String(agentID.ToByteArray());
                 try
                 {
-                    uint returnValue = apw.RegisterAgent(out sessionSequenceNumber, out agentHeartbeatTime);
-                    rcode = (AmtCallStatus)returnValue;
+                    rcode = (AmtCallStatus)apw.RegisterAgent(out sessionSequenceNumber, out agentHeartbeatTime);
                 }
                 catch (Exception e)
                 {
@@ -251,8 +248,7 @@ namespace ManageabilityStack
             {
                 try
                 {
-                    AmtCallStatus rcode = (AmtCallStatus)agentWatchdogLocalService.AgentWatchdogRegister(agentID.ToByteArray(), out sessionSequenceNumber, out agentHeartbeatTime);
-                    return rcode;
+                    return (AmtCallStatus)agentWatchdogLocalService.AgentWatchdogRegister(agentID.ToByteArray(), out sessionSequenceNumber, out agentHeartbeatTime);
                 }
                 catch (Exception)
                 {
@@ -273,8 +269,7 @@ namespace ManageabilityStack
                 apw.DeviceID = Convert.ToBase64String(agentID.ToByteArray());
                 try
                 {
-                    uint returnValue = apw.AssertShutdown(sessionSequenceNumber);
-                    rcode = (AmtCallStatus)returnValue;
+                    rcode = (AmtCallStatus)apw.AssertShutdown(sessionSequenceNumber);
                 }
                 catch (Exception e)
                 {
@@ -290,8 +285,7 @@ namespace ManageabilityStack
             {
                 try
                 {
-                    AmtCallStatus rcode = (AmtCallStatus)agentWatchdogLocalService.AgentWatchdogShutdown(agentID.ToByteArray(), sessionSequenceNumber);
-                    return rcode;
+                    return (AmtCallStatus)agentWatchdogLocalService.AgentWatchdogShutdown(agentID.ToByteArray(), sessionSequenceNumber);
                 }
                 catch (Exception)
                 {
@@ -345,12 +339,12 @@ namespace ManageabilityStack
                     // Taken once per loop, so every process check in one pass sees the same
                     // process list.
                     Process[] processes = Process.GetProcesses();
-                    ArrayList watchDogs;
+                    ArrayList watchdogSnapshot;
                     lock (watchdogs)
                     {
-                        watchDogs = new ArrayList(watchdogs.Values);
+                        watchdogSnapshot = new ArrayList(watchdogs.Values);
                     }
-                    foreach (AmtWatchdog watchDog in watchDogs)
+                    foreach (AmtWatchdog watchDog in watchdogSnapshot)
                     {
                         if (watchDog.beat)
                         {

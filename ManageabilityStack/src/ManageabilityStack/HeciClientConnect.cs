@@ -61,11 +61,11 @@ namespace ManageabilityStack
 
             // Package the message
             BinaryWriter b = Utils.GetBinaryWriter();
-            b.Write((byte)CP_MAJOR_VERSION);
-            b.Write((byte)CP_MINOR_VERSION);
+            b.Write(CP_MAJOR_VERSION);
+            b.Write(CP_MINOR_VERSION);
             b.Write((short)0);
             b.Write((UInt32)command);
-            b.Write((int)data.Length);
+            b.Write(data.Length);
             b.Write(data, 0, data.Length);
             byte[] buffer = ((MemoryStream)b.BaseStream).ToArray();
             Utils.RecycleBinaryWriter(b);
@@ -112,7 +112,7 @@ namespace ManageabilityStack
                             UInt32 h = (UInt32)BitConverter.ToInt32(data, 17 + (i * 4));
                             // Each profile is fetched with a nested send and read while the caller
                             // still holds the lock, so the replies stay in request order.
-                            this.SendCommand(HeciCommands.GET_PROFILE_REQUEST_COMMAND, BitConverter.GetBytes((UInt32)h));
+                            this.SendCommand(HeciCommands.GET_PROFILE_REQUEST_COMMAND, BitConverter.GetBytes(h));
                             res[i] = (MspProfile)ReadCommand();
                             // The handle is not part of the profile reply, so it is taken from the
                             // enumeration.
@@ -126,7 +126,7 @@ namespace ManageabilityStack
                     }
                 case HeciCommands.SET_ACTIVE_PROFILE_RESPONSE_COMMAND:
                     {
-                        return (BitConverter.ToInt32(data, 12) == 0);
+                        return ((HeciWrapper.AMTSTATUS)BitConverter.ToInt32(data, 12) == HeciWrapper.AMTSTATUS.SUCCESS);
                     }
                 case HeciCommands.UNENROLL_RESPONSE_COMMAND:
                     {
@@ -219,7 +219,7 @@ namespace ManageabilityStack
             try
             {
                 this.SendCommand(HeciCommands.UNENROLL_REQUEST_COMMAND, null);
-                // As with SetActiveProfile, the reply is consumed but not inspected.
+                // The reply is consumed but not inspected.
                 ReadCommand();
                 return true;
             }
@@ -441,8 +441,8 @@ namespace ManageabilityStack
             int hashSize = HeciMeInfo.GetHashSize(HashAlgorithm);
             Hash = new byte[hashSize];
             Array.Copy(buffer, 24, Hash, 0, hashSize);
-            Int16 Length4 = BitConverter.ToInt16(buffer, 89);
-            Name = Encoding.UTF8.GetString(buffer, 91, Length4); // This string may not be a proper Unicode
+            Int16 nameLength = BitConverter.ToInt16(buffer, 89);
+            Name = Encoding.UTF8.GetString(buffer, 91, nameLength); // This string may not be a proper Unicode
         }
     }
 }

@@ -70,7 +70,7 @@ namespace ManageabilityStack
                 b.Write((byte)AMT_MINOR_VERSION);
                 b.Write((short)0);
                 b.Write((UInt32)command);
-                b.Write((int)data.Length);
+                b.Write(data.Length);
                 b.Write(data, 0, data.Length);
                 byte[] buffer = ((MemoryStream)b.BaseStream).ToArray();
                 Utils.RecycleBinaryWriter(b);
@@ -141,8 +141,8 @@ namespace ManageabilityStack
                     // 18. A zero length gives null.
                     case HeciCommand.GET_CONF_SERVER_FQDN_RESPONSE:
                         if (buffer.Length == 16) return null;
-                        UInt16 Length3 = BitConverter.ToUInt16(buffer, 16);
-                        return (Length3 > 0) ? Encoding.UTF8.GetString(buffer, 18, Length3) : null;
+                        UInt16 fqdnLength = BitConverter.ToUInt16(buffer, 16);
+                        return (fqdnLength > 0) ? Encoding.UTF8.GetString(buffer, 18, fqdnLength) : null;
                     // The credentials are read only on success. The user name and password are
                     // fixed 33-byte fields at offsets 16 and 49, cut at the first NUL.
                     case HeciCommand.GET_LOCAL_SYSTEM_ACCOUNT_RESPONSE:
@@ -184,7 +184,7 @@ namespace ManageabilityStack
             b.Write((byte)AMT_MINOR_VERSION);
             b.Write((short)0);
             b.Write((UInt32)command);
-            b.Write((int)data.Length);
+            b.Write(data.Length);
             b.Write(data, 0, data.Length);
             byte[] buffer = ((MemoryStream)b.BaseStream).ToArray();
             Utils.RecycleBinaryWriter(b);

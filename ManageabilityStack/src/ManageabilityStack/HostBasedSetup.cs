@@ -59,7 +59,7 @@ namespace ManageabilityStack
             switch (controlMode)
             {
                 case 0: return "Not provisioned";
-                case 1: return "Client Control Mode";
+                case CLIENT_CONTROL_MODE: return "Client Control Mode";
                 case 2: return "Admin Control Mode";
             }
             return "Unknown (" + controlMode + ")";

@@ -111,7 +111,7 @@ namespace ManageabilityStack
         exitting = true;
       
         int n = 0;
-        while (serialThread.IsAlive && n++ < 20) Thread.Sleep(PACKET_SIZE);
+        while (serialThread.IsAlive && n++ < 20) Thread.Sleep(50);
       
         serialThread = null;
         serial.ProcessCharEvent -= new SerialLowDriver.ProcessCharHandler(ProcessCharEventSink);
@@ -146,10 +146,10 @@ namespace ManageabilityStack
                 CurrentBlockPtr = CurrentBlock.offset;
                 CurrentBlockSize = CurrentBlock.length;
 
-                byte[] x = System.Text.UTF8Encoding.UTF8.GetBytes(CurrentBlock.name);
-                WritePacket(1, x);
-                x = System.Text.UTF8Encoding.UTF8.GetBytes("" + CurrentBlockSize);
-                WritePacket(2, x);
+                byte[] payload = System.Text.UTF8Encoding.UTF8.GetBytes(CurrentBlock.name);
+                WritePacket(1, payload);
+                payload = System.Text.UTF8Encoding.UTF8.GetBytes("" + CurrentBlockSize);
+                WritePacket(2, payload);
                 if (CurrentBlockSize == 0)
                 {
                   WritePacket(4, null);
@@ -168,9 +168,9 @@ namespace ManageabilityStack
           if (CurrentBlock != null)
           {
             int size = Math.Min(PACKET_SIZE, CurrentBlockSize);
-            byte[] x = new byte[size];
-            Array.Copy(CurrentBlock.data, CurrentBlockPtr, x, 0, size);
-            WritePacket(3, x);
+            byte[] chunk = new byte[size];
+            Array.Copy(CurrentBlock.data, CurrentBlockPtr, chunk, 0, size);
+            WritePacket(3, chunk);
 
             CurrentBlockPtr += size;
             CurrentBlockSize -= size;

@@ -228,9 +228,9 @@ namespace ManageabilityStack
           }
           else
           {
-            int[] escNumber2 = new int[escNumberPtr + 1];
-            Array.Copy(escNumber, escNumber2, escNumberPtr + 1);
-            if (ProcessEscapeEvent != null) ProcessEscapeEvent(this, b, escNumber2);
+            int[] escArgs = new int[escNumberPtr + 1];
+            Array.Copy(escNumber, escArgs, escNumberPtr + 1);
+            if (ProcessEscapeEvent != null) ProcessEscapeEvent(this, b, escArgs);
             termstate = 0;
           }
           break;
@@ -265,8 +265,8 @@ namespace ManageabilityStack
       if (serial != null) { lock (serial) { lock (serial) { serial.Write(text); } } }
       else
       {
-        byte[] x = System.Text.UTF8Encoding.UTF8.GetBytes(text);
-        if (stream != null) try { stream.Write(x, 0, x.Length); } catch (System.IO.IOException) { }
+        byte[] bytes = System.Text.UTF8Encoding.UTF8.GetBytes(text);
+        if (stream != null) try { stream.Write(bytes, 0, bytes.Length); } catch (System.IO.IOException) { }
       }
     }
 
@@ -309,9 +309,9 @@ namespace ManageabilityStack
 
     public void ReplayStream(FileStream stream)
     {
-      byte[] x = new byte[stream.Length];
-      stream.Read(x, 0, (int)stream.Length);
-      DataReceiveSink(null, x, x.Length);
+      byte[] contents = new byte[stream.Length];
+      stream.Read(contents, 0, (int)stream.Length);
+      DataReceiveSink(null, contents, contents.Length);
     }
   }
 }
