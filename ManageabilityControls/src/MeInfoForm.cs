@@ -142,7 +142,7 @@ namespace ManageabilityControls
             {
                 domain = Resources.NoElement;
             }
-            AddValue(Resources.PkiFqdnSuffix, domain.ToString(), provisioning);
+            AddValue(Resources.PkiFqdnSuffix, domain, provisioning);
             HeciMeInfo.RandomGeneratorStatus randomGeneratorStatus = ManagementEngine.MeInfo.GetRandomGeneratorStatus();
             // NoStatus is omitted rather than shown as a value.
             if (randomGeneratorStatus != HeciMeInfo.RandomGeneratorStatus.NoStatus)
