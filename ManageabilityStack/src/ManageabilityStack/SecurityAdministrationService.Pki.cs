@@ -33,7 +33,7 @@ public partial class SecurityAdministrationService : System.Web.Services.Protoco
     private void OnEnumerateTrustedRootCertificatesOperationCompleted(object arg) {
         if ((this.EnumerateTrustedRootCertificatesCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            // The base Invoke completion invokeArgs are repackaged into the operation-specific type so
+            // The base Invoke completion args are repackaged into the operation-specific type so
             // that subscribers can read typed results.
             this.EnumerateTrustedRootCertificatesCompleted(this, new EnumerateTrustedRootCertificatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
